@@ -1,0 +1,9 @@
+namespace MotionGO.AuthorityManagement.Business
+{
+    /// <summary>
+    /// Declares no members, so it carries no state or behaviour.
+    /// </summary>
+    public class UserManager
+    {
+    }
+}
