@@ -1,5 +1,33 @@
 namespace MotionGO.Properties {
+    using System.Globalization;
+    using System.Resources;
+
+    /// <summary>
+    /// 强类型资源类：各 Resources*.Designer.cs 为同一个类的分部
+    /// </summary>
     internal partial class Resources {
+        
+        private static ResourceManager resourceMan;
+        
+        private static CultureInfo resourceCulture;
+        
+        internal static ResourceManager ResourceManager {
+            get {
+                if (resourceMan == null) {
+                    resourceMan = new ResourceManager("MotionGO.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
         
         internal static string AddMonitorTempDataWindow_Grid_Label3_Con {
             get {

@@ -354,7 +354,7 @@ namespace MotionGO.Timers
 
                 if (EquipmentManage.Instance.CurrentEquipment != null && EquipmentManage.Instance.CurrentEquipment.CanReadParam())
                 {
-                    CommunicationInfo<bool> communicationInfo = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.WriteValue<ushort>(0x3214, 2, 1, 2);
+                    CommunicationInfo communicationInfo = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.WriteValue(0x3214, 2, 1, 2);
                 }
             }
             finally

@@ -3,6 +3,7 @@ using MotionGO.Commands.CommandParams;
 using MotionGO.CustomUserControl;
 using MotionGO.Databases;
 using MotionGO.Enums;
+using MotionGO.Models.Communication;
 using MotionGO.Services;
 using MotionGO.Untils;
 using System;

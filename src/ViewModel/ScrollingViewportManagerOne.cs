@@ -1,3 +1,4 @@
+using MotionGO.Enums;
 using MotionGO.Scichart;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Services;

@@ -185,7 +185,7 @@ namespace MotionGO.Views
             if (rd.Status == Status.Success)
             {
                 // Widened from a single 16-bit register, so the value never exceeds 65535.
-                viewModel.FaultPoweronTime = (UInt32)rd.Result;
+                viewModel.FaultPoweronTime = (Int32)rd.Result;
             }
 
             var addr7 = address++;

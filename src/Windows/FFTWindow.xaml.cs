@@ -19,7 +19,7 @@ namespace MotionGO.Windows
     /// <summary>
     /// FFTWindow.xaml 的交互逻辑
     /// </summary>
-    public partial class FFTWindow : Window
+    public partial class FFTWindow : System.Windows.Window
     {
         /// <summary>
         /// There is one marker per renderable series, indexed in series order. The array length

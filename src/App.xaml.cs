@@ -1,0 +1,20 @@
+using MotionGO.Bootstrappers;
+using System.Windows;
+
+namespace MotionGO
+{
+    public partial class App : Application
+    {
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+            Bootstrapper.Run(this);
+        }
+
+        protected override void OnExit(ExitEventArgs e)
+        {
+            Bootstrapper.Exit();
+            base.OnExit(e);
+        }
+    }
+}

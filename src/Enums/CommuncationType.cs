@@ -1,0 +1,11 @@
+namespace MotionGO.Enums
+{
+    /// <summary>
+    /// 通讯协议类型
+    /// </summary>
+    public enum CommuncationType
+    {
+        ModbusRtu,
+        ModbusTcp
+    }
+}
