@@ -809,7 +809,7 @@ namespace MotionGO.Communications
                             {
                                 // Stale bytes, such as leftover continuous data or late replies,
                                 // are dropped so the reply is read from its first byte.
-                                CommunCationPort.ReadExisting();
+                                if (CommunCationPort.BytesToRead > 0) CommunCationPort.ReadExisting();
                                 CommunCationPort.DiscardInBuffer();
                                 CommunCationPort.Write(datas, 0, datas.Length);
                                 // true means the frame was written, not that a valid reply came.
@@ -868,7 +868,7 @@ namespace MotionGO.Communications
                 {
                     break;
                 }
-                currentReadingLength = CommunCationPort.Read(dataTemp, 0, CommunCationPort.BytesToRead);
+                currentReadingLength = CommunCationPort.BytesToRead > 0 ? CommunCationPort.Read(dataTemp, 0, CommunCationPort.BytesToRead) : 0;
                 // More bytes than Data has room for make BlockCopy throw. SendAndReceive then
                 // returns false.
                 Buffer.BlockCopy(dataTemp, 0, communication.Data, index, currentReadingLength);
@@ -986,7 +986,7 @@ namespace MotionGO.Communications
                     try
                     {
                         //发送数据前增加读数据，清空发送缓存
-                        CommunCationPort.ReadExisting();
+                        if (CommunCationPort.BytesToRead > 0) CommunCationPort.ReadExisting();
                         CommunCationPort.Write(datas, 0, datas.Length);
                         result = true;
                         // IsContinue is only set true here. Ending the session depends on some
@@ -1116,7 +1116,7 @@ namespace MotionGO.Communications
                 tmpIn = CRC16.CRCCalc(UserData, 0, 8);
                 if (tmpIn[0] == UserData[8] && tmpIn[1] == UserData[9])
                 {
-                    communication.ErrorCode = (ushort)((UserData[7] << 1) | (UserData[6]));
+                    communication.ErrorCode = (ushort)((UserData[7] << 8) | (UserData[6]));
                     communication.Status = Status.ErrorCode;
                 }
                 else
@@ -1184,7 +1184,7 @@ namespace MotionGO.Communications
                     // This does not take _locker itself. The caller shown, SendAndReceiveContinue,
                     // already holds it.
                     Thread.Sleep(50);
-                    CommunCationPort.ReadExisting();
+                    if (CommunCationPort.BytesToRead > 0) CommunCationPort.ReadExisting();
                     CommunCationPort.Write(ToSendMsgs.ToArray(), 0, ToSendMsgs.Count);
                 }
                 catch (Exception ex)
@@ -1225,7 +1225,7 @@ namespace MotionGO.Communications
                     try
                     {
                         Thread.Sleep(10);
-                        CommunCationPort.ReadExisting();
+                        if (CommunCationPort.BytesToRead > 0) CommunCationPort.ReadExisting();
                         CommunCationPort.Write(ToSendMsgs.ToArray(), 0, ToSendMsgs.Count);
                         sw.Restart();
 
@@ -1279,7 +1279,7 @@ namespace MotionGO.Communications
                     try
                     {
                         Thread.Sleep(10);
-                        CommunCationPort.ReadExisting();
+                        if (CommunCationPort.BytesToRead > 0) CommunCationPort.ReadExisting();
                         CommunCationPort.Write(ToSendMsgs.ToArray(), 0, ToSendMsgs.Count);
                         sw.Restart();
 
@@ -1447,7 +1447,7 @@ namespace MotionGO.Communications
             ToSendMsgs.AddRange(sendBytes);
             byte[] TmpIn = CRC16.CRCCalc(ToSendMsgs.ToArray());
             ToSendMsgs.AddRange(TmpIn);
-            byte[] response = null;
+            byte[] response = new byte[ToSendMsgs.Count];
             if (SendAndReceive(ToSendMsgs.ToArray(), ref response))
             {
                 if (CheckCRC(response))
@@ -1546,7 +1546,7 @@ namespace MotionGO.Communications
             // array as it was, and the call still counts as sent.
             while (sw.ElapsedMilliseconds < 500)
             {
-                currentReadingLength = CommunCationPort.Read(dataTemp, 0, CommunCationPort.BytesToRead);
+                currentReadingLength = CommunCationPort.BytesToRead > 0 ? CommunCationPort.Read(dataTemp, 0, CommunCationPort.BytesToRead) : 0;
                 Buffer.BlockCopy(dataTemp, 0, receive, index, currentReadingLength);
                 index += currentReadingLength;
                 if (index == receive.Length)
@@ -1699,7 +1699,7 @@ namespace MotionGO.Communications
                     // Success requires the reply to equal the request byte for byte.
                     if (ByteUtility.ByteArrayEqual(communicationInfo.Data, ToSendMsgs.ToArray()))
                     {
-                        communicationInfo.Data = GetByteArray(communicationInfo.Data, 4, iResLength);
+                        communicationInfo.Data = GetByteArray(communicationInfo.Data, 4, 1);
                     }
                     else
                     {
@@ -1741,7 +1741,7 @@ namespace MotionGO.Communications
                 {
                     if (ByteUtility.ByteArrayEqual(communication.Data, ToSendMsgs.ToArray()))
                     {
-                        communication.Data = GetByteArray(communication.Data, 4, iResLength);
+                        communication.Data = GetByteArray(communication.Data, 4, 1);
                     }
                     else
                     {

@@ -277,19 +277,19 @@ namespace MotionGO.Communications
             communication.Data = recvData;
             if (this.SendAndReceive(datas, communication))
             {
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x01)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x01)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x02)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x02)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x03)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x03)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x04)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x04)
                 {
                     communication.Status = Status.CmunException;
                 }
@@ -347,19 +347,19 @@ namespace MotionGO.Communications
             communication.Data = recvData;
             if (this.SendAndReceive(datas, communication))
             {
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x01)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x01)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x02)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x02)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x03)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x03)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x04)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x04)
                 {
                     communication.Status = Status.CmunException;
                 }
@@ -427,19 +427,19 @@ namespace MotionGO.Communications
             communication.Data = recvData;
             if (this.SendAndReceive(datas, communication))
             {
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x01)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x01)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x02)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x02)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x03)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x03)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x04)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x04)
                 {
                     communication.Status = Status.CmunException;
                 }
@@ -500,19 +500,19 @@ namespace MotionGO.Communications
             communication.Data = recvData;
             if (this.SendAndReceive(datas, communication))
             {
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x01)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x01)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x02)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x02)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x03)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x03)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x04)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x04)
                 {
                     communication.Status = Status.CmunException;
                 }
@@ -593,19 +593,19 @@ namespace MotionGO.Communications
             communication.Data = recvData;
             if (this.SendAndReceive(datas, communication))
             {
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x01)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x01)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x02)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x02)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x03)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x03)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x04)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x04)
                 {
                     communication.Status = Status.CmunException;
                 }
@@ -677,19 +677,19 @@ namespace MotionGO.Communications
             communication.Data = recvData;
             if (this.SendAndReceive(datas, communication))
             {
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x01)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x01)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x02)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x02)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x03)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x03)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x04)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x04)
                 {
                     communication.Status = Status.CmunException;
                 }
@@ -965,19 +965,19 @@ namespace MotionGO.Communications
             communication.Data = recvData;
             if (this.SendAndReceive(datas, communication))
             {
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x01)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x01)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x02)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x02)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x03)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x03)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x04)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x04)
                 {
                     communication.Status = Status.CmunException;
                 }
@@ -987,10 +987,10 @@ namespace MotionGO.Communications
                     {
                         communication.Data = GetByteArray(communication.Data, head.Length + 3, dataLen);
                     }
-                }
-                else
-                {
-                    communication.Status = Status.DataError;
+                    else
+                    {
+                        communication.Status = Status.DataError;
+                    }
                 }
             }
 
@@ -1034,19 +1034,19 @@ namespace MotionGO.Communications
             communication.Data = recvData;
             if (this.SendAndReceive(datas, communication))
             {
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x01)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x01)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x02)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x02)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x03)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x03)
                 {
                     communication.Status = Status.CmunException;
                 }
-                if (datas[6 + 1] == 0X80 + sendBuffer[1] && datas[8] == 0x04)
+                if (communication.Data[6 + 1] == 0X80 + sendBuffer[1] && communication.Data[8] == 0x04)
                 {
                     communication.Status = Status.CmunException;
                 }
@@ -1056,10 +1056,10 @@ namespace MotionGO.Communications
                     {
                         communication.Data = GetByteArray(communication.Data, head.Length + 3, dataLen);
                     }
-                }
-                else
-                {
-                    communication.Status = Status.DataError;
+                    else
+                    {
+                        communication.Status = Status.DataError;
+                    }
                 }
             }
             return communication;

@@ -201,6 +201,7 @@ namespace MotionGO.Services
 						if (listViewSource.Sign == "False")
 						{
 							var tData = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<UInt16>(tAddress, tryLen);
+							res = tData;
 							if (tData.Status == Enums.Status.Success)
 							{
 								listViewSource.CurrentValue = tData.Result.ToString();
@@ -211,6 +212,7 @@ namespace MotionGO.Services
 						else
 						{
 							var tData = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<Int16>(tAddress, tryLen);
+							res = tData;
 							if (tData.Status == Enums.Status.Success)
 							{
 								listViewSource.CurrentValue = tData.Result.ToString();
@@ -227,6 +229,7 @@ namespace MotionGO.Services
 						if (listViewSource.Sign == "False")
 						{
 							var tData = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<UInt32>(tAddress, tryLen);
+							res = tData;
 							if (tData.Status == Enums.Status.Success)
 							{
 								listViewSource.CurrentValue = tData.Result.ToString();
@@ -237,6 +240,7 @@ namespace MotionGO.Services
 						else
 						{
 							var tData = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<Int32>(tAddress, tryLen);
+							res = tData;
 							if (tData.Status == Enums.Status.Success)
 							{
 								listViewSource.CurrentValue = tData.Result.ToString();
@@ -249,6 +253,7 @@ namespace MotionGO.Services
 					{
 						tryLen = 2;
 						var tData = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<float>(tAddress, tryLen);
+						res = tData;
 
 						if (tData.Status == Enums.Status.Success)
 						{

@@ -134,7 +134,7 @@ namespace MotionGO.Timers
                 isReadStatus = true;
 
                 //判断是否连续采样
-                if (EquipmentManage.Instance.CurrentEquipment.IsContinue)
+                if (EquipmentManage.Instance.CurrentEquipment?.IsContinue == true)
                 {
                     // During continuous sampling only this text is shown and no parameters are
                     // read.

@@ -297,6 +297,7 @@ namespace MotionGO.ViewModel
                         EquipmentManage.Instance.CurrentEquipment.ModBusRtuConfig = modbusRtuConfig;
                         EquipmentManage.Instance.CurrentEquipment.ModbusRtu = mbRtu;
                         EquipmentManage.Instance.CurrentEquipment.IsDisconnect = false;
+                        EquipmentManage.Instance.CurrentEquipment.isConnect = true;
                         isConnetSucess = true;
                         break;
                     }
@@ -430,6 +431,7 @@ namespace MotionGO.ViewModel
         {
             EventDeletegate.ConnectControlEnable.Invoke(true);
             EquipmentManage.Instance.CurrentEquipment.DisConnect();
+            EquipmentManage.Instance.CurrentEquipment.IsDisconnect = true;
             isConnetSucess = false;
         }
 

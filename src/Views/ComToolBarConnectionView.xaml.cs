@@ -14,5 +14,10 @@ namespace MotionGO.Views
             // Builds the toolbar XAML; named combo boxes and buttons are null until then.
             InitializeComponent();
         }
+
+        private void cbSeriPortName_DropDownOpened(object sender, System.EventArgs e)
+        {
+            ((System.Windows.Input.ICommand)(DataContext as ViewModel.ComToolBarConnectionViewModel)?.DropDownOpenedCmd)?.Execute(sender);
+        }
     }
 }

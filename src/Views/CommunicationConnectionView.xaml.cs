@@ -14,5 +14,10 @@ namespace MotionGO.Views
             // Builds the XAML tree; until then fields like cbSeriPortName are null.
             InitializeComponent();
         }
+
+        private void cbSeriPortName_DropDownOpened(object sender, System.EventArgs e)
+        {
+            ((System.Windows.Input.ICommand)(DataContext as ViewModel.CommunicationConnectionViewModel)?.DropDownOpenedCmd)?.Execute(sender);
+        }
     }
 }

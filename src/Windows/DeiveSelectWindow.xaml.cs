@@ -39,6 +39,7 @@ namespace MotionGO.Windows
                     ConfirmBtn_Click(null, null);
                 }));
             };
+            Deletegates.EventDeletegate.ToolBarConnectSuccess = Deletegates.EventDeletegate.ConnectSuccess;
 
             DriveSelectionViewModel tempVM =
                 MotionGO.Global.GlobalConfig.Instance.GetviewModel(typeof(DeiveSelectWindow)) as DriveSelectionViewModel;
@@ -52,6 +53,7 @@ namespace MotionGO.Windows
             }
 
             this.DataContext = DataContentVM;
+            content.Content = new Content.DriveSelection { DataContext = DataContentVM };
 
             this.Loaded += DeiveSelectWindow_Loaded;
         }
