@@ -9,7 +9,8 @@ namespace MotionGO.ViewModel
         public ObservableCollection<UserParmGroupSourceViewModel> UserParmGroupSourceViewModels { get; set; }
         public ObservableCollection<UserParmSourceViewModel> UserParmSourceViewModels { get; set; }
         public ObservableCollection<UserParmSourceViewModel> UserParmFrequentSourceViewModels { get; set; }
-        public ObservableCollection<TreeViewItemViewModel> TreeViewItemViewModels { get; set; }
+        private ObservableCollection<TreeViewItemViewModel> treeViewItemViewModels;
+        public ObservableCollection<TreeViewItemViewModel> TreeViewItemViewModels { get => treeViewItemViewModels; set => SetProperty(ref treeViewItemViewModels, value); }
         public string DecimalPlaceCmbSelValue
         {
             get { return decimalPlaceCmbSelValue; }

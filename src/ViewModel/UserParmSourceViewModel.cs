@@ -85,9 +85,10 @@ namespace MotionGO.ViewModel
 			set
 			{
 				// Ignores the assigned value and reads currentValue, so currentValue must be
-				// stored before this is assigned. It cuts without rounding: "12.7" gives "12" and
-				// "-0.5" gives "-0". A null currentValue throws.
-				var strVal = MulFloatStrToIntStr(currentValue.ToString());
+				// stored before this is assigned. An integer width is cut without rounding: "12.7"
+				// gives "12" and "-0.5" gives "-0"; an f32 value keeps its decimals. A null
+				// currentValue throws.
+				var strVal = ByteSize == "f32" ? currentValue : MulFloatStrToIntStr(currentValue.ToString());
 				SetProperty(ref writeCurrent, strVal);
 			}
 		}

@@ -918,8 +918,8 @@ namespace MotionGO.Views
                     var line = lines.Where(x => x.Length == 3 && x[0] == param.Number).FirstOrDefault();
                     if (line != null)
                     {
-                        param.CurrentValue = line[1];
                         param.IsChanged = !(param.CurrentValue == line[1]);
+                        param.CurrentValue = line[1];
                         param.IsCellStyleChanged = param.IsChanged;
                         param.OriginCurrentValue = param.CurrentValue;
                     }
@@ -975,8 +975,8 @@ namespace MotionGO.Views
                     var line = lines.Where(x => x.Length == 3 && x[0] == param.Number).FirstOrDefault();
                     if (line != null)
                     {
-                        param.CurrentValue = line[1];
                         param.IsChanged = !(param.CurrentValue == line[1]);
+                        param.CurrentValue = line[1];
                         param.IsCellStyleChanged = param.IsChanged;
                         // The imported value becomes the new baseline, so later edits are compared
                         // against it rather than against the last value read from the device.
@@ -1489,7 +1489,7 @@ namespace MotionGO.Views
                 else if (item.ByteSize == "32")
                 {
                     int int32Val = int.Parse(item.WriteCurrent);
-                    commInfo = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.WriteValue(absAddress, (float)int32Val, 2);
+                    commInfo = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.WriteValue(absAddress, int32Val, (UInt16)2, 2);
 
                 }
                 else if (item.ByteSize == "f32")
