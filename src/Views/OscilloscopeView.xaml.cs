@@ -298,6 +298,8 @@ namespace MotionGO.Views
                     else
                         item.Name = string.Empty;
                     item.OscilloscopeViewModelParam.XyDataSeries.Clear();
+                    item.OscilloscopeViewModelParam.XvaluesList.Clear();
+                    item.OscilloscopeViewModelParam.YvaluesList.Clear();
                     // This is null when no combo entry matches the saved type text.
                     item.DataType = item.DataTypeCmbSource.Where(x => x.Value.ToString() == paramFunList[6][dataTypeIndex]).FirstOrDefault();
                     i1 += 2;
@@ -653,8 +655,8 @@ namespace MotionGO.Views
                 {
                     if (string.IsNullOrEmpty(item.Name) || !item.IsSample)
                         continue;
-                    // The length is 1 for 16-bit types and 2 for 32-bit types. Other types are not
-                    // read.
+                    // The length is 1 for 16-bit types and 2 for 32-bit and float types. Other
+                    // types are not read.
                     switch (item.OscilloscopeViewModelParam.DataType)
                     {
                         case DataType.Int16:
@@ -668,6 +670,9 @@ namespace MotionGO.Views
                             break;
                         case DataType.UInt32:
                             ReadParamVal<UInt32>(item, 2);
+                            break;
+                        case DataType.Float:
+                            ReadParamVal<float>(item, 2);
                             break;
                         default:
                             break;

@@ -835,13 +835,21 @@ namespace SciChart.Charting.Visuals
             "ViewportManager", typeof(DefaultViewportManager), typeof(SciChartSurface),
             new PropertyMetadata(null, (d, e) => (e.NewValue as DefaultViewportManager)?.AttachSciChartSurface((SciChartSurface)d)));
 
+        public static readonly DependencyProperty YAxesProperty = DependencyProperty.Register(
+            "YAxes", typeof(ObservableCollection<IAxis>), typeof(SciChartSurface),
+            new PropertyMetadata(null, (d, e) => ((SciChartSurface)d).OnAxesChanged(e)));
+
+        public static readonly DependencyProperty XAxesProperty = DependencyProperty.Register(
+            "XAxes", typeof(ObservableCollection<IAxis>), typeof(SciChartSurface),
+            new PropertyMetadata(null, (d, e) => ((SciChartSurface)d).XAxis = (e.NewValue as ObservableCollection<IAxis>)?.FirstOrDefault() as AxisBase));
+
         private AxisBase xAxis;
         private IChartModifier chartModifier;
 
         public SciChartSurface()
         {
             RenderableSeries = new ObservableCollection<IRenderableSeries>();
-            YAxes.CollectionChanged += (s, e) => AttachAll(e.NewItems);
+            YAxes = new ObservableCollection<IAxis>();
             Annotations.CollectionChanged += (s, e) => AttachAll(e.NewItems);
             ViewportManager = new DefaultViewportManager();
         }
@@ -866,8 +874,11 @@ namespace SciChart.Charting.Visuals
             set
             {
                 xAxis = value;
-                xAxis.IsXAxis = true;
-                xAxis.ParentSurface = this;
+                if (xAxis != null)
+                {
+                    xAxis.IsXAxis = true;
+                    xAxis.ParentSurface = this;
+                }
             }
         }
 
@@ -880,7 +891,20 @@ namespace SciChart.Charting.Visuals
             set { YAxes.Insert(0, value); }
         }
 
-        public ObservableCollection<IAxis> YAxes { get; } = new ObservableCollection<IAxis>();
+        public ObservableCollection<IAxis> YAxes
+        {
+            get { return (ObservableCollection<IAxis>)GetValue(YAxesProperty); }
+            set { SetValue(YAxesProperty, value); }
+        }
+
+        /// <summary>
+        /// Axes from view models (AxesBinding); the first is the X axis.
+        /// </summary>
+        public ObservableCollection<IAxis> XAxes
+        {
+            get { return (ObservableCollection<IAxis>)GetValue(XAxesProperty); }
+            set { SetValue(XAxesProperty, value); }
+        }
 
         public AnnotationCollection Annotations { get; } = new AnnotationCollection();
 
@@ -921,6 +945,15 @@ namespace SciChart.Charting.Visuals
             {
                 AttachAll(series);
                 series.CollectionChanged += (s, args) => AttachAll(args.NewItems);
+            }
+        }
+
+        private void OnAxesChanged(DependencyPropertyChangedEventArgs e)
+        {
+            if (e.NewValue is ObservableCollection<IAxis> axes)
+            {
+                AttachAll(axes);
+                axes.CollectionChanged += (s, args) => AttachAll(args.NewItems);
             }
         }
 
@@ -970,28 +1003,67 @@ namespace SciChart.Charting.Visuals
 
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
-            return new System.Windows.Data.Binding(Path) { Converter = new SeriesConverter() }.ProvideValue(serviceProvider);
+            return new System.Windows.Data.Binding(Path) { Converter = new MirrorConverter<IRenderableSeries>(Model.ChartSeries.ViewModelVisuals.MakeSeries) }.ProvideValue(serviceProvider);
+        }
+    }
+
+    /// <summary>
+    /// Binds a surface's axes to a view model collection of axis view models.
+    /// </summary>
+    public class AxesBinding : MarkupExtension
+    {
+        public AxesBinding(string path)
+        {
+            Path = path;
         }
 
-        private sealed class SeriesConverter : System.Windows.Data.IValueConverter
-        {
-            public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-            {
-                ObservableCollection<IRenderableSeries> result = new ObservableCollection<IRenderableSeries>();
-                if (value is IEnumerable viewModels)
-                {
-                    foreach (Model.ChartSeries.IRenderableSeriesViewModel vm in viewModels.OfType<Model.ChartSeries.IRenderableSeriesViewModel>())
-                    {
-                        result.Add(new FastLineRenderableSeries { YAxisId = vm.YAxisId, DataSeries = vm.DataSeries, IsVisible = vm.IsVisible, Stroke = vm.Stroke });
-                    }
-                }
-                return result;
-            }
+        public string Path { get; set; }
 
-            public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public override object ProvideValue(IServiceProvider serviceProvider)
+        {
+            return new System.Windows.Data.Binding(Path) { Converter = new MirrorConverter<IAxis>(Model.ChartSeries.ViewModelVisuals.MakeAxis) }.ProvideValue(serviceProvider);
+        }
+    }
+
+    /// <summary>
+    /// Makes a collection of visuals from a collection of view models and keeps it in step.
+    /// </summary>
+    internal sealed class MirrorConverter<T> : System.Windows.Data.IValueConverter
+    {
+        private readonly Func<object, T> make;
+
+        public MirrorConverter(Func<object, T> make)
+        {
+            this.make = make;
+        }
+
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            ObservableCollection<T> result = new ObservableCollection<T>();
+            if (value is IEnumerable viewModels)
             {
-                throw new NotSupportedException();
+                foreach (object viewModel in viewModels)
+                {
+                    result.Add(make(viewModel));
+                }
             }
+            if (value is System.Collections.Specialized.INotifyCollectionChanged changing)
+            {
+                changing.CollectionChanged += (sender, e) =>
+                {
+                    result.Clear();
+                    foreach (object viewModel in (IEnumerable)sender)
+                    {
+                        result.Add(make(viewModel));
+                    }
+                };
+            }
+            return result;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
         }
     }
 }
@@ -1029,15 +1101,57 @@ namespace SciChart.Charting.Model.ChartSeries
         string Id { get; set; }
     }
 
+    /// <summary>
+    /// Once AxesBinding has made its axis, the range, delta, title and visibility are the axis' own.
+    /// </summary>
     public class AxisBaseViewModel : IAxisViewModel
     {
+        private IRange visibleRange;
+        private object axisTitle;
+        private Visibility visibility;
+
+        internal AxisBase Axis { get; set; }
+
         public string Id { get; set; } = "DefaultAxisId";
 
-        public IRange VisibleRange { get; set; }
+        public IRange VisibleRange
+        {
+            get { return Axis != null ? Axis.VisibleRange : visibleRange; }
+            set
+            {
+                visibleRange = value;
+                if (Axis != null)
+                {
+                    Axis.VisibleRange = value;
+                }
+            }
+        }
 
-        public object AxisTitle { get; set; }
+        public object AxisTitle
+        {
+            get { return axisTitle; }
+            set
+            {
+                axisTitle = value;
+                if (Axis != null)
+                {
+                    Axis.AxisTitle = value;
+                }
+            }
+        }
 
-        public Visibility Visibility { get; set; }
+        public Visibility Visibility
+        {
+            get { return visibility; }
+            set
+            {
+                visibility = value;
+                if (Axis != null)
+                {
+                    Axis.Visibility = value;
+                }
+            }
+        }
 
         public AxisAlignment AxisAlignment { get; set; }
 
@@ -1056,7 +1170,20 @@ namespace SciChart.Charting.Model.ChartSeries
 
     public class NumericAxisViewModel : AxisBaseViewModel
     {
-        public IComparable MajorDelta { get; set; }
+        private IComparable majorDelta = 1.0;
+
+        public IComparable MajorDelta
+        {
+            get { return Axis != null ? ((IAxis)Axis).MajorDelta : majorDelta; }
+            set
+            {
+                majorDelta = value;
+                if (Axis != null)
+                {
+                    ((IAxis)Axis).MajorDelta = value;
+                }
+            }
+        }
 
         public LabelProviderBase LabelProvider { get; set; }
 
@@ -1072,6 +1199,42 @@ namespace SciChart.Charting.Model.ChartSeries
         public string TextFormatting { get; set; }
 
         public string CursorTextFormatting { get; set; }
+    }
+
+    /// <summary>
+    /// The visuals the surface gets for view models.
+    /// </summary>
+    internal static class ViewModelVisuals
+    {
+        public static IRenderableSeries MakeSeries(object viewModel)
+        {
+            IRenderableSeriesViewModel series = (IRenderableSeriesViewModel)viewModel;
+            return new FastLineRenderableSeries { YAxisId = series.YAxisId, DataSeries = series.DataSeries, IsVisible = series.IsVisible, Stroke = series.Stroke };
+        }
+
+        public static IAxis MakeAxis(object viewModel)
+        {
+            AxisBaseViewModel axisViewModel = (AxisBaseViewModel)viewModel;
+            AxisBase axis;
+            if (axisViewModel is NumericAxisViewModel numeric)
+            {
+                axis = new NumericAxis { MajorDelta = System.Convert.ToDouble(numeric.MajorDelta), AutoRange = numeric.AutoRange, LabelProvider = numeric.LabelProvider, TickTextBrush = numeric.TickTextBrush };
+            }
+            else
+            {
+                axis = new DateTimeAxis();
+            }
+            axis.Id = axisViewModel.Id;
+            axis.AxisAlignment = axisViewModel.AxisAlignment;
+            axis.AxisTitle = axisViewModel.AxisTitle;
+            axis.Visibility = axisViewModel.Visibility;
+            if (axisViewModel.VisibleRange != null)
+            {
+                axis.VisibleRange = axisViewModel.VisibleRange;
+            }
+            axisViewModel.Axis = axis;
+            return axis;
+        }
     }
 
     public interface IAnnotationViewModel

@@ -56,7 +56,7 @@ namespace MotionGO.Commands.TFD610
             if (scrollingViewportManager.AxisScaleDic.ContainsKey(oscilloscopeViewModelParam.Id))
             {
                 // The scale is shown with three decimals, for example 0.5 as "0.500".
-                oscilloscopeViewModelParam.OscilloscopeConfigViewModel.ChannelScaleCmbOneSelectValue = scrollingViewportManager.AxisScaleDic[oscilloscopeViewModelParam.Id].Scale.ToString("0.000");
+                oscilloscopeViewModelParam.OscilloscopeConfigViewModel.TempChannelScaleCmbOneSelectValue = scrollingViewportManager.AxisScaleDic[oscilloscopeViewModelParam.Id].Scale.ToString("0.000");
             }
         }
         /// <summary>
