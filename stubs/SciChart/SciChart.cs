@@ -415,10 +415,6 @@ namespace SciChart.Charting.Visuals.Axes
 
         object AxisTitle { get; set; }
 
-        Visibility Visibility { get; set; }
-
-        Brush TickTextBrush { get; set; }
-
         bool IsXAxis { get; set; }
 
         ISciChartSurface ParentSurface { get; set; }
@@ -632,7 +628,9 @@ namespace SciChart.Charting.Visuals.RenderableSeries
 
         internal ISciChartSurface ParentSurface { get; set; }
 
-        public IAxis YAxis => ParentSurface?.YAxes.FirstOrDefault(a => a.Id == YAxisId);
+        public AxisBase YAxis => ParentSurface?.YAxes.FirstOrDefault(a => a.Id == YAxisId) as AxisBase;
+
+        IAxis IRenderableSeries.YAxis => YAxis;
 
         public IDataSeries DataSeries
         {
@@ -836,12 +834,12 @@ namespace SciChart.Charting.Visuals
             new PropertyMetadata(null, (d, e) => (e.NewValue as DefaultViewportManager)?.AttachSciChartSurface((SciChartSurface)d)));
 
         public static readonly DependencyProperty YAxesProperty = DependencyProperty.Register(
-            "YAxes", typeof(ObservableCollection<IAxis>), typeof(SciChartSurface),
+            "YAxes", typeof(ObservableCollection<AxisBase>), typeof(SciChartSurface),
             new PropertyMetadata(null, (d, e) => ((SciChartSurface)d).OnAxesChanged(e)));
 
         public static readonly DependencyProperty XAxesProperty = DependencyProperty.Register(
-            "XAxes", typeof(ObservableCollection<IAxis>), typeof(SciChartSurface),
-            new PropertyMetadata(null, (d, e) => ((SciChartSurface)d).XAxis = (e.NewValue as ObservableCollection<IAxis>)?.FirstOrDefault() as AxisBase));
+            "XAxes", typeof(ObservableCollection<AxisBase>), typeof(SciChartSurface),
+            new PropertyMetadata(null, (d, e) => ((SciChartSurface)d).XAxis = (e.NewValue as ObservableCollection<AxisBase>)?.FirstOrDefault()));
 
         private AxisBase xAxis;
         private IChartModifier chartModifier;
@@ -849,7 +847,7 @@ namespace SciChart.Charting.Visuals
         public SciChartSurface()
         {
             RenderableSeries = new ObservableCollection<IRenderableSeries>();
-            YAxes = new ObservableCollection<IAxis>();
+            YAxes = new ObservableCollection<AxisBase>();
             Annotations.CollectionChanged += (s, e) => AttachAll(e.NewItems);
             ViewportManager = new DefaultViewportManager();
         }
@@ -887,22 +885,22 @@ namespace SciChart.Charting.Visuals
         /// </summary>
         public AxisBase YAxis
         {
-            get { return YAxes.FirstOrDefault() as AxisBase; }
+            get { return YAxes.FirstOrDefault(); }
             set { YAxes.Insert(0, value); }
         }
 
-        public ObservableCollection<IAxis> YAxes
+        public ObservableCollection<AxisBase> YAxes
         {
-            get { return (ObservableCollection<IAxis>)GetValue(YAxesProperty); }
+            get { return (ObservableCollection<AxisBase>)GetValue(YAxesProperty); }
             set { SetValue(YAxesProperty, value); }
         }
 
         /// <summary>
         /// Axes from view models (AxesBinding); the first is the X axis.
         /// </summary>
-        public ObservableCollection<IAxis> XAxes
+        public ObservableCollection<AxisBase> XAxes
         {
-            get { return (ObservableCollection<IAxis>)GetValue(XAxesProperty); }
+            get { return (ObservableCollection<AxisBase>)GetValue(XAxesProperty); }
             set { SetValue(XAxesProperty, value); }
         }
 
@@ -916,7 +914,7 @@ namespace SciChart.Charting.Visuals
 
         IAxis ISciChartSurface.XAxis => XAxis;
 
-        IList<IAxis> ISciChartSurface.YAxes => YAxes;
+        IList<IAxis> ISciChartSurface.YAxes => YAxes.Cast<IAxis>().ToList();
 
         IList<IRenderableSeries> ISciChartSurface.RenderableSeries => RenderableSeries;
 
@@ -950,7 +948,7 @@ namespace SciChart.Charting.Visuals
 
         private void OnAxesChanged(DependencyPropertyChangedEventArgs e)
         {
-            if (e.NewValue is ObservableCollection<IAxis> axes)
+            if (e.NewValue is ObservableCollection<AxisBase> axes)
             {
                 AttachAll(axes);
                 axes.CollectionChanged += (s, args) => AttachAll(args.NewItems);
@@ -1021,7 +1019,7 @@ namespace SciChart.Charting.Visuals
 
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
-            return new System.Windows.Data.Binding(Path) { Converter = new MirrorConverter<IAxis>(Model.ChartSeries.ViewModelVisuals.MakeAxis) }.ProvideValue(serviceProvider);
+            return new System.Windows.Data.Binding(Path) { Converter = new MirrorConverter<AxisBase>(Model.ChartSeries.ViewModelVisuals.MakeAxis) }.ProvideValue(serviceProvider);
         }
     }
 
@@ -1212,7 +1210,7 @@ namespace SciChart.Charting.Model.ChartSeries
             return new FastLineRenderableSeries { YAxisId = series.YAxisId, DataSeries = series.DataSeries, IsVisible = series.IsVisible, Stroke = series.Stroke };
         }
 
-        public static IAxis MakeAxis(object viewModel)
+        public static AxisBase MakeAxis(object viewModel)
         {
             AxisBaseViewModel axisViewModel = (AxisBaseViewModel)viewModel;
             AxisBase axis;

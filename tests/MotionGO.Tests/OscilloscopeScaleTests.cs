@@ -1,0 +1,84 @@
+using System;
+using System.Reflection;
+using MotionGO.Enums;
+using MotionGO.ViewModel;
+using MotionGO.ViewModel.Scicharts;
+using SciChart.Charting.Numerics.CoordinateCalculators;
+using SciChart.Charting.Visuals;
+using SciChart.Charting.Visuals.Axes;
+using SciChart.Data.Model;
+using Xunit;
+
+namespace MotionGO.Tests
+{
+    public class OscilloscopeScaleTests
+    {
+        /// <summary>A Y axis as the viewport manager sees it.</summary>
+        private sealed class YAxis : IAxis
+        {
+            public string Id { get; set; }
+            public IRange VisibleRange { get; set; }
+            public IRange DataRange => null;
+            public IComparable MajorDelta { get; set; }
+            public object AxisTitle { get; set; }
+            public bool IsXAxis { get; set; }
+            public ISciChartSurface ParentSurface { get; set; }
+            public IRange GetMaximumRange() => null;
+            public ICoordinateCalculator<double> GetCurrentCoordinateCalculator() => null;
+        }
+
+        private static DoubleRange VisibleRangeFor(ScrollingViewportManager manager, double min, double max)
+        {
+            MethodInfo calculate = typeof(ScrollingViewportManager).GetMethod("CalVisibleRange", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (DoubleRange)calculate.Invoke(manager, new object[] { new DoubleRange(min, max), new YAxis { Id = "Y1" } });
+        }
+
+        [Fact]
+        public void ViewportManagerPicksTheStepNearestASixthOfTheDataAndCentresTenSteps()
+        {
+            var manager = new ScrollingViewportManager(600);
+            string reportedAxis = null;
+            double reportedScale = 0;
+            manager.InitCmbScaleValue = (id, scale) => { reportedAxis = id; reportedScale = scale; };
+
+            DoubleRange range = VisibleRangeFor(manager, 0, 3);
+            Assert.Equal(-1, range.Min, 6);
+            Assert.Equal(4, range.Max, 6);
+            Assert.Equal("Y1", reportedAxis);
+            Assert.Equal(0.5, reportedScale);
+            Assert.Same(range, manager.AxisScaleDic["Y1"].CurrentRange);
+
+            range = VisibleRangeFor(manager, 1000, 61000);
+            Assert.Equal(10000, reportedScale);
+            Assert.Equal(-10000, range.Min, 6);
+            Assert.Equal(90000, range.Max, 6);
+
+            manager.AxisScaleDic["Y1"].ZoomStates = AxisScaleType.UserZooming;
+            manager.AxisScaleDic["Y1"].Scale = 2;
+            range = VisibleRangeFor(manager, 0, 3);
+            Assert.Equal(-8, range.Min, 6);
+            Assert.Equal(12, range.Max, 6);
+        }
+
+        [Fact]
+        public void AxisLabelsFollowTheChosenFormat()
+        {
+            var labels = new CustomNumericLabelProvider { DecimalPlace = 2 };
+            Assert.Equal("12.34", labels.FormatLabel(1234.0));
+            labels.ScichartLabel = ScichartLabel.Binary;
+            Assert.Equal("1101", labels.FormatLabel(13.0));
+            labels.ScichartLabel = ScichartLabel.Hexadecimal;
+            Assert.Equal("ff", labels.FormatCursorLabel(255.0));
+        }
+
+        [Fact]
+        public void SampleSettingsParseCountsWithNoLimitForEmptyText()
+        {
+            var settings = new SampleSetViewModel { SampleNum = "10", FaultNum = "" };
+            Assert.Equal(10, settings.SampleCount);
+            Assert.Equal(-1, settings.FaultCount);
+            settings.SampleNum = "abc";
+            Assert.Equal(0, settings.SampleCount);
+        }
+    }
+}
