@@ -45,11 +45,7 @@ namespace MotionGO.Scichart
 		/// </summary>
 		public IRange OldRange { get; set; }
 		/// <summary>
-		/// 上下移动后的范围
-		/// </summary>
-		public IRange AfterUpDownMoveRange { get; set; }
-		/// <summary>
-		/// 上下移动前的范围
+		/// 上下移动记住的范围
 		/// </summary>
 		public IRange OldUpDownMoveRange { get; set; }
 	}

@@ -417,7 +417,7 @@ namespace MotionGO.Views
                     viewportManager.AxisScaleDic.Add(num.Id, new AxisScaleInfo { ZoomStates = AxisScaleType.UpDownMove });
                 }
                 // Both the old and current states are set to UpDownMove, and the moved range is
-                // kept in AfterUpDownMoveRange for the viewport manager.
+                // kept in OldUpDownMoveRange for the viewport manager.
                 viewportManager.AxisScaleDic[num.Id].OldZoomStates = AxisScaleType.UpDownMove;
                 viewportManager.AxisScaleDic[num.Id].NowZoomStates = AxisScaleType.UpDownMove;
                 var range = num.VisibleRange as SciChart.Data.Model.DoubleRange;
@@ -426,7 +426,7 @@ namespace MotionGO.Views
                 // instead.
                 DoubleRange doubleRange = new DoubleRange(Convert.ToDouble(range.Min - num.MajorDelta), Convert.ToDouble(range.Max - num.MajorDelta));
                 num.VisibleRange = doubleRange;
-                viewportManager.AxisScaleDic[num.Id].AfterUpDownMoveRange = doubleRange;
+                viewportManager.AxisScaleDic[num.Id].OldUpDownMoveRange = doubleRange;
             }));
 
         }
@@ -454,7 +454,7 @@ namespace MotionGO.Views
                 viewportManager.AxisScaleDic[num.Id].NowZoomStates = AxisScaleType.UpDownMove;
                 DoubleRange doubleRange = new DoubleRange(Convert.ToDouble(range.Min + num.MajorDelta), Convert.ToDouble(range.Max + num.MajorDelta));
                 num.VisibleRange = doubleRange;
-                viewportManager.AxisScaleDic[num.Id].AfterUpDownMoveRange = doubleRange;
+                viewportManager.AxisScaleDic[num.Id].OldUpDownMoveRange = doubleRange;
             }));
 
         }
@@ -1114,7 +1114,7 @@ namespace MotionGO.Views
 
                 //读取后截取的组数
                 int groups = bytesRe.Count / groupByteNum;
-                if (bytesRe.Count % groupNum != 0)
+                if (bytesRe.Count % groupByteNum != 0)
                     groups++;
                 // Drops the leading bytes that do not fill a whole 16-byte group, so the
                 // de-interleave loop never indexes past the end. After rotation these are the
@@ -1772,8 +1772,8 @@ namespace MotionGO.Views
             }
             if (dataGroupByAxis.Keys.Count == 0)
                 return;
-            // Sample spacing passed to the spectrum is oneSampleInterval.
-            FFTWindow fft = new FFTWindow(dataGroupByAxis, oneSampleInterval);
+            // Sample spacing passed to the spectrum, in ms: the sampling interval counts 125 μs steps.
+            FFTWindow fft = new FFTWindow(dataGroupByAxis, Convert.ToDouble(blackBoxOscilloscopeViewModel.ConfigOscilloscopeVM.SamplingInterval) * 0.125);
             fft.Owner = Application.Current.MainWindow;
             fft.ShowDialog();
         }
@@ -2244,10 +2244,10 @@ namespace MotionGO.Views
             var newLeft = sender as NumericAxis;
             var LeftCoordCalc = newLeft.GetCurrentCoordinateCalculator();
             var CurrentHoriMin = LeftCoordCalc.GetCoordinate(Convert.ToDouble(newLeft.VisibleRange.Min));
-            aVerticalCurrenPix = aVerticalBottomDisPix - CurrentHoriMin;
-            aHorLn.X1 = LeftCoordCalc.GetDataValue(aVerticalCurrenPix);
-            bVerticalCurrenPix = bVerticalBottomDisPix - CurrentHoriMin;
-            bHorLn.X1 = LeftCoordCalc.GetDataValue(bVerticalCurrenPix);
+            aVerticalCurrenPix = aVerticalBottomDisPix + CurrentHoriMin;
+            aHorLn.Y1 = LeftCoordCalc.GetDataValue(aVerticalCurrenPix);
+            bVerticalCurrenPix = bVerticalBottomDisPix + CurrentHoriMin;
+            bHorLn.Y1 = LeftCoordCalc.GetDataValue(bVerticalCurrenPix);
             CalVerierYInfo();
         }
 
@@ -2296,8 +2296,9 @@ namespace MotionGO.Views
                         continue;
                     }
                     LeftCoordCalc = (fastLineRenderable.YAxis as NumericAxis).GetCurrentCoordinateCalculator();
-                    vernier.A = LeftCoordCalc.GetDataValue(aVerticalBottomDisPix);
-                    vernier.B = LeftCoordCalc.GetDataValue(bVerticalBottomDisPix);
+                    var seriesMinPix = LeftCoordCalc.GetCoordinate(Convert.ToDouble(fastLineRenderable.YAxis.VisibleRange.Min));
+                    vernier.A = LeftCoordCalc.GetDataValue(aVerticalBottomDisPix + seriesMinPix);
+                    vernier.B = LeftCoordCalc.GetDataValue(bVerticalBottomDisPix + seriesMinPix);
 
                     vernier.BSA = vernier.B - vernier.A;
 

@@ -41,6 +41,8 @@ namespace MotionGO.Windows
         public FFTWindow(Dictionary<string, List<DataPointInfo>> serSelDatasDic, double oneSampleInterval)
         {
             InitializeComponent();
+            // The same viewport manager as the live scope; no channel of its own is on this chart.
+            sciChart.ViewportManager = new ViewModel.Scicharts.ScrollingViewportManager(600) { OscilloscopeContenDic = new Dictionary<string, ViewModel.OscilloscopeViewModelParam>() };
             InitializFFT();
             fftDatasDic = serSelDatasDic;
             this.oneSampleInterval = oneSampleInterval;

@@ -83,6 +83,10 @@ namespace MotionGO.Windows
             }
             TriggerDisplayState.Background = Brushes.LightYellow;
             TriggerDisplayState.FontSize = 13;
+            if (!worker.IsBusy)
+            {
+                worker.RunWorkerAsync();
+            }
         }
 
         /// <summary>

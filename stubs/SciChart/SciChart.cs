@@ -451,7 +451,7 @@ namespace SciChart.Charting.Visuals.Axes
 
         public LabelProviderBase LabelProvider { get; set; }
 
-        IComparable IAxis.MajorDelta
+        public IComparable MajorDelta
         {
             get { return MajorDeltaValue; }
             set { MajorDeltaValue = value; }
@@ -516,12 +516,18 @@ namespace SciChart.Charting.Visuals.Axes
             MajorDelta = 1;
         }
 
-        public double MajorDelta { get; set; }
+        private double majorDelta;
+
+        public new double MajorDelta
+        {
+            get { return majorDelta; }
+            set { majorDelta = value; }
+        }
 
         protected override IComparable MajorDeltaValue
         {
-            get { return MajorDelta; }
-            set { MajorDelta = Convert.ToDouble(value); }
+            get { return majorDelta; }
+            set { majorDelta = Convert.ToDouble(value); }
         }
     }
 
@@ -533,12 +539,18 @@ namespace SciChart.Charting.Visuals.Axes
             MajorDelta = TimeSpan.FromSeconds(1);
         }
 
-        public TimeSpan MajorDelta { get; set; }
+        private TimeSpan majorDelta;
+
+        public new TimeSpan MajorDelta
+        {
+            get { return majorDelta; }
+            set { majorDelta = value; }
+        }
 
         protected override IComparable MajorDeltaValue
         {
-            get { return MajorDelta; }
-            set { MajorDelta = (TimeSpan)value; }
+            get { return majorDelta; }
+            set { majorDelta = (TimeSpan)value; }
         }
     }
 }
@@ -608,7 +620,9 @@ namespace SciChart.Charting.Visuals.RenderableSeries
 
     public class BaseRenderableSeries : FrameworkElement, IRenderableSeries
     {
-        private IDataSeries dataSeries;
+        public static readonly DependencyProperty DataSeriesProperty = DependencyProperty.Register(
+            "DataSeries", typeof(IDataSeries), typeof(BaseRenderableSeries),
+            new PropertyMetadata(null, (d, e) => ((BaseRenderableSeries)d).AttachDataSeries()));
 
         public BaseRenderableSeries()
         {
@@ -634,14 +648,15 @@ namespace SciChart.Charting.Visuals.RenderableSeries
 
         public IDataSeries DataSeries
         {
-            get { return dataSeries; }
-            set
+            get { return (IDataSeries)GetValue(DataSeriesProperty); }
+            set { SetValue(DataSeriesProperty, value); }
+        }
+
+        internal void AttachDataSeries()
+        {
+            if (DataSeries != null && ParentSurface != null)
             {
-                dataSeries = value;
-                if (dataSeries != null && ParentSurface != null)
-                {
-                    dataSeries.ParentSurface = ParentSurface;
-                }
+                DataSeries.ParentSurface = ParentSurface;
             }
         }
     }
@@ -963,11 +978,16 @@ namespace SciChart.Charting.Visuals
             }
             foreach (object item in items)
             {
+                // Series, axes and annotations bind within the surface's data context.
+                if (item is FrameworkElement element && element.Parent == null)
+                {
+                    System.Windows.Data.BindingOperations.SetBinding(element, DataContextProperty, new System.Windows.Data.Binding("DataContext") { Source = this });
+                }
                 switch (item)
                 {
                     case BaseRenderableSeries series:
                         series.ParentSurface = this;
-                        series.DataSeries = series.DataSeries;
+                        series.AttachDataSeries();
                         break;
                     case IAxis axis:
                         axis.ParentSurface = this;
