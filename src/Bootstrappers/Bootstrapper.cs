@@ -71,6 +71,11 @@ namespace MotionGO.Bootstrappers
                 return;
             }
             DbOperator.Connect_Str = driveSelectionViewModel.SelDrive.DBSource;
+            // 打开的工程尚无设备：按保存的通讯配置添加，由重连定时器连接
+            if (EquipmentManage.Instance.CurrentEquipment == null && driveSelectionViewModel.SelCommunication != null)
+            {
+                EquipmentManage.Instance.AddEquipment(driveSelectionViewModel);
+            }
             ModuleManage.Instance.LoadModule(driveSelectionViewModel.SelDrive.DeviceType);
             mainWindow.Content = new MainContent();
             TimerManager.ChangeAllTimer(true);

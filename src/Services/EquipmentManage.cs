@@ -114,6 +114,12 @@ namespace MotionGO.Services
             modbusRtuConfig.iBaudRate = Convert.ToInt32(dataContentVM.SelCommunication.Baudrate);
 
             InitModbusConnectProtocol(dataContentVM, modbusRtuConfig);
+            bool isTcp = dataContentVM.SelCommunication.CommunicationType == Enums.CommunicationType.Tcp;
+            if (isTcp)
+            {
+                modbusRtuConfig.IPAddress = dataContentVM.SelCommunication.IPAddress;
+                modbusRtuConfig.Port = Convert.ToInt32(dataContentVM.SelCommunication.Port);
+            }
 
             // The Id is the port plus the current count. For example, port "COM3" with two
             // equipments already listed gives "COM3-2".
@@ -121,7 +127,7 @@ namespace MotionGO.Services
                 Id = modbusRtuConfig.iPortName+"-"+ Equipments.Count.ToString(), 
                 SlaveAddress = (byte)dataContentVM.SelCommunication.SlaveAddress, 
                 ModBusRtuConfig = modbusRtuConfig,
-                ModbusRtu = new ModbusRtu(modbusRtuConfig)
+                ModbusRtu = isTcp ? (IModbusRtu)new ModbusTcpRtu(modbusRtuConfig) : new ModbusRtu(modbusRtuConfig)
             };
 
             Equipment _Equipment = Equipments.FirstOrDefault<Equipment>(x => x.Id == equip.Id);
