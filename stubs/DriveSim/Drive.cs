@@ -426,18 +426,10 @@ namespace DriveSim
         private static ushort[] MakeCapture()
         {
             ushort[] image = new ushort[CaptureWords];
-            image[0] = 0x55AA;
-            image[1] = 8000;
-            image[2] = 12;
-            image[3] = 17;
-            image[4] = 30;
-            image[5] = 40;
-            image[6] = 4;
-            image[7] = 8;
-            image[8] = 0x0101;
-            image[9] = 1;
-            image[10] = 0;
-            image[11] = 8000;
+            // Start mark, length, channel 5-8 definitions, save interval, carrier, fault, retention,
+            // pointer, effective length.
+            ushort[] header = { 0x55AA, 8000, 12, 17, 30, 40, 4, 8, 0x0101, 1, 0, 8000 };
+            Array.Copy(header, image, header.Length);
             for (int n = 0; n < 1000; n++)
             {
                 int word = 16 + n * 8;

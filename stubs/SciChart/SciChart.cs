@@ -170,8 +170,7 @@ namespace SciChart.Charting.Model.DataSeries
 {
     public enum RangeMode
     {
-        None,
-        ZoomToFit
+        None
     }
 
     public interface IDataSeries
@@ -181,8 +180,6 @@ namespace SciChart.Charting.Model.DataSeries
         bool HasValues { get; }
 
         int Count { get; }
-
-        IList XValues { get; }
 
         IList YValues { get; }
 
@@ -217,8 +214,6 @@ namespace SciChart.Charting.Model.DataSeries
         public List<TX> XValues => xValues;
 
         public List<TY> YValues => yValues;
-
-        IList IDataSeries.XValues => xValues;
 
         IList IDataSeries.YValues => yValues;
 
@@ -274,15 +269,6 @@ namespace SciChart.Charting.Model.DataSeries
             {
                 xValues.Add(x);
                 yValues.Add(y);
-            }
-        }
-
-        public void Append(IEnumerable<TX> x, IEnumerable<TY> y)
-        {
-            lock (syncRoot)
-            {
-                xValues.AddRange(x);
-                yValues.AddRange(y);
             }
         }
 
@@ -448,8 +434,6 @@ namespace SciChart.Charting.Visuals.Axes
         public object AxisTitle { get; set; }
 
         public Brush TickTextBrush { get; set; }
-
-        public LabelProviderBase LabelProvider { get; set; }
 
         public IComparable MajorDelta
         {
@@ -674,11 +658,7 @@ namespace SciChart.Charting.Visuals.Annotations
 
         public object Y1 { get; set; }
 
-        public string XAxisId { get; set; } = "DefaultAxisId";
-
         public string YAxisId { get; set; } = "DefaultAxisId";
-
-        public bool IsEditable { get; set; }
 
         internal ISciChartSurface ParentSurface { get; set; }
 
@@ -732,10 +712,6 @@ namespace SciChart.Charting.ChartModifiers
     {
     }
 
-    public class ZoomExtentsModifier : ChartModifierBase
-    {
-    }
-
     public class DataPointInfo
     {
         public IDataSeries DataSeries { get; set; }
@@ -750,11 +726,6 @@ namespace SciChart.Charting.ChartModifiers
         public event EventHandler SelectionChanged;
 
         public ObservableCollection<DataPointInfo> SelectedPointMarkers { get; } = new ObservableCollection<DataPointInfo>();
-
-        public void OnSelectionChanged()
-        {
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     public class SeriesInfo
@@ -1236,7 +1207,7 @@ namespace SciChart.Charting.Model.ChartSeries
             AxisBase axis;
             if (axisViewModel is NumericAxisViewModel numeric)
             {
-                axis = new NumericAxis { MajorDelta = System.Convert.ToDouble(numeric.MajorDelta), AutoRange = numeric.AutoRange, LabelProvider = numeric.LabelProvider, TickTextBrush = numeric.TickTextBrush };
+                axis = new NumericAxis { MajorDelta = System.Convert.ToDouble(numeric.MajorDelta), AutoRange = numeric.AutoRange, TickTextBrush = numeric.TickTextBrush };
             }
             else
             {
