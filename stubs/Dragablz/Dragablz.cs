@@ -21,13 +21,10 @@ namespace Dragablz
 
     public class ItemActionCallbackArgs<TOwner> where TOwner : FrameworkElement
     {
-        public ItemActionCallbackArgs(TOwner owner, DragablzItem dragablzItem)
+        public ItemActionCallbackArgs(DragablzItem dragablzItem)
         {
-            Owner = owner;
             DragablzItem = dragablzItem;
         }
-
-        public TOwner Owner { get; }
 
         public DragablzItem DragablzItem { get; }
     }
@@ -96,7 +93,7 @@ namespace Dragablz
         private void Close(TabItem tabItem)
         {
             Items.Remove(tabItem);
-            ClosingItemCallback?.Invoke(new ItemActionCallbackArgs<TabablzControl>(this, new DragablzItem { Content = tabItem }));
+            ClosingItemCallback?.Invoke(new ItemActionCallbackArgs<TabablzControl>(new DragablzItem { Content = tabItem }));
         }
     }
 }
