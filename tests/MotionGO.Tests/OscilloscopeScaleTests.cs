@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using MotionGO.Enums;
+using MotionGO.Untils;
 using MotionGO.ViewModel;
 using MotionGO.ViewModel.Scicharts;
 using SciChart.Charting.Numerics.CoordinateCalculators;
@@ -58,6 +59,22 @@ namespace MotionGO.Tests
             range = VisibleRangeFor(manager, 0, 3);
             Assert.Equal(-8, range.Min, 6);
             Assert.Equal(12, range.Max, 6);
+        }
+
+        [Fact]
+        public void ChannelTypeAndDecimalsFollowThePickedParameter()
+        {
+            // The channel's data type is the picked parameter's combo position, whose value names a DataType.
+            var cases = new[] { ("16", "True", DataType.Int16), ("16", "False", DataType.UInt16), ("32", "True", DataType.Int32), ("32", "False", DataType.UInt32), ("f32", "False", DataType.Float) };
+            foreach (var (width, sign, expected) in cases)
+            {
+                int index = MulLangeageUtils.GetDatTypeIndex(new UserParmSourceViewModel { ByteSize = width, Sign = sign });
+                Assert.Equal(expected, (DataType)(index + 2));
+            }
+            var current = new UserParmSourceViewModel { ConvertType = 1, Uint = "0.01A" };
+            Assert.Equal("2", MulLangeageUtils.GetNumByScale(MulLangeageUtils.GetSignificantDigitByUnit(current)));
+            current.ConvertType = 0;
+            Assert.Equal("0", MulLangeageUtils.GetNumByScale(MulLangeageUtils.GetSignificantDigitByUnit(current)));
         }
 
         [Fact]
