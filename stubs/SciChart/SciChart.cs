@@ -1091,13 +1091,12 @@ namespace SciChart.Charting.Model.ChartSeries
     }
 
     /// <summary>
-    /// Once AxesBinding has made its axis, the range, delta, title and visibility are the axis' own.
+    /// Once AxesBinding has made its axis, the range and the delta are the axis' own; the other
+    /// members are display settings copied to the axis when it is made.
     /// </summary>
     public class AxisBaseViewModel : IAxisViewModel
     {
         private IRange visibleRange;
-        private object axisTitle;
-        private Visibility visibility;
 
         internal AxisBase Axis { get; set; }
 
@@ -1116,31 +1115,9 @@ namespace SciChart.Charting.Model.ChartSeries
             }
         }
 
-        public object AxisTitle
-        {
-            get { return axisTitle; }
-            set
-            {
-                axisTitle = value;
-                if (Axis != null)
-                {
-                    Axis.AxisTitle = value;
-                }
-            }
-        }
+        public object AxisTitle { get; set; }
 
-        public Visibility Visibility
-        {
-            get { return visibility; }
-            set
-            {
-                visibility = value;
-                if (Axis != null)
-                {
-                    Axis.Visibility = value;
-                }
-            }
-        }
+        public Visibility Visibility { get; set; }
 
         public AxisAlignment AxisAlignment { get; set; }
 
