@@ -227,7 +227,7 @@ namespace DriveSim
         /// Answers one request PDU (function code and data) with the reply PDU, or an exception
         /// reply for an unknown function or a quantity Modbus does not allow.
         /// </summary>
-        public byte[] Answer(byte[] pdu)
+        private byte[] Answer(byte[] pdu)
         {
             byte function = pdu[0];
             int address = pdu.Length >= 3 ? (pdu[1] << 8) | pdu[2] : 0;
@@ -461,7 +461,7 @@ namespace DriveSim
             return frame[frame.Length - 2] == (byte)crc && frame[frame.Length - 1] == (byte)(crc >> 8);
         }
 
-        public static ushort Crc(byte[] data, int count)
+        private static ushort Crc(byte[] data, int count)
         {
             ushort crc = 0xFFFF;
             for (int i = 0; i < count; i++)
