@@ -1,9 +1,13 @@
 // Stand-in for the Fluent.Ribbon library (assembly Fluent, xmlns urn:fluent-ribbon), which no
 // package registry here serves. Only the members MotionGO calls, on plain WPF controls: the
-// ribbon is a tab control whose first tab holds the Backstage menu.
+// ribbon is a tab control whose first tab holds the Backstage menu; its quick access items
+// (left) and toolbar items (right) stand in a strip beside the tab headers.
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("urn:fluent-ribbon", "Fluent")]
@@ -23,7 +27,36 @@ namespace Fluent
 
     public class Ribbon : TabControl
     {
+        private readonly ObservableCollection<Control> quickAccessTargets = new ObservableCollection<Control>();
+
         private object menu;
+
+        public Ribbon()
+        {
+            QuickAccessItems.CollectionChanged += (sender, e) =>
+            {
+                if (e.Action == NotifyCollectionChangedAction.Add)
+                {
+                    foreach (QuickAccessMenuItem item in e.NewItems)
+                    {
+                        quickAccessTargets.Add(item.Target);
+                    }
+                }
+            };
+            FrameworkElementFactory header = new FrameworkElementFactory(typeof(DockPanel));
+            header.SetValue(DockPanel.DockProperty, Dock.Top);
+            header.AppendChild(Strip(quickAccessTargets, Dock.Left));
+            header.AppendChild(Strip(ToolBarItems, Dock.Right));
+            FrameworkElementFactory tabs = new FrameworkElementFactory(typeof(TabPanel));
+            tabs.SetValue(Panel.IsItemsHostProperty, true);
+            header.AppendChild(tabs);
+            FrameworkElementFactory content = new FrameworkElementFactory(typeof(ContentPresenter));
+            content.SetBinding(ContentPresenter.ContentProperty, new Binding("SelectedContent") { RelativeSource = RelativeSource.TemplatedParent });
+            FrameworkElementFactory root = new FrameworkElementFactory(typeof(DockPanel));
+            root.AppendChild(header);
+            root.AppendChild(content);
+            Template = new ControlTemplate(typeof(Ribbon)) { VisualTree = root };
+        }
 
         public object Menu
         {
@@ -43,6 +76,17 @@ namespace Fluent
         public ObservableCollection<UIElement> ToolBarItems { get; } = new ObservableCollection<UIElement>();
 
         public ObservableCollection<QuickAccessMenuItem> QuickAccessItems { get; } = new ObservableCollection<QuickAccessMenuItem>();
+
+        private static FrameworkElementFactory Strip(object items, Dock dock)
+        {
+            FrameworkElementFactory panel = new FrameworkElementFactory(typeof(StackPanel));
+            panel.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+            FrameworkElementFactory strip = new FrameworkElementFactory(typeof(ItemsControl));
+            strip.SetValue(DockPanel.DockProperty, dock);
+            strip.SetValue(ItemsControl.ItemsSourceProperty, items);
+            strip.SetValue(ItemsControl.ItemsPanelProperty, new ItemsPanelTemplate(panel));
+            return strip;
+        }
     }
 
     public class Backstage : ContentControl
@@ -51,6 +95,11 @@ namespace Fluent
 
     public class BackstageTabControl : TabControl
     {
+        // A button among the tabs stands in the tab strip with its header and runs its click.
+        protected override bool IsItemItsOwnContainerOverride(object item)
+        {
+            return item is System.Windows.Controls.Button || base.IsItemItsOwnContainerOverride(item);
+        }
     }
 
     public class BackstageTabItem : TabItem
@@ -65,7 +114,7 @@ namespace Fluent
     public class RibbonTabItem : TabItem
     {
         public static readonly DependencyProperty GroupProperty = DependencyProperty.Register(
-            "Group", typeof(RibbonContextualTabGroup), typeof(RibbonTabItem), new PropertyMetadata(null));
+            "Group", typeof(RibbonContextualTabGroup), typeof(RibbonTabItem), new PropertyMetadata(null, OnGroupChanged));
 
         private readonly WrapPanel groups = new WrapPanel();
 
@@ -77,6 +126,29 @@ namespace Fluent
         public string KeyTip { get; set; }
 
         public UIElementCollection Groups => groups.Children;
+
+        // The contextual group's header stands above the tab's header, in the group's colours.
+        private static void OnGroupChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            RibbonTabItem tab = (RibbonTabItem)d;
+            RibbonContextualTabGroup group = e.NewValue as RibbonContextualTabGroup;
+            if (group == null)
+            {
+                tab.HeaderTemplate = null;
+                return;
+            }
+            FrameworkElementFactory groupHeader = new FrameworkElementFactory(typeof(TextBlock));
+            groupHeader.SetValue(TextBlock.TextProperty, System.Convert.ToString(group.Header));
+            groupHeader.SetValue(TextBlock.BackgroundProperty, group.Background);
+            groupHeader.SetValue(TextBlock.ForegroundProperty, group.Foreground);
+            FrameworkElementFactory header = new FrameworkElementFactory(typeof(ContentPresenter));
+            header.SetBinding(ContentPresenter.ContentProperty, new Binding());
+            FrameworkElementFactory panel = new FrameworkElementFactory(typeof(StackPanel));
+            panel.AppendChild(groupHeader);
+            panel.AppendChild(header);
+            tab.HeaderTemplate = new DataTemplate { VisualTree = panel };
+            tab.BorderBrush = group.BorderBrush;
+        }
     }
 
     public class RibbonGroupBox : HeaderedItemsControl
@@ -86,6 +158,15 @@ namespace Fluent
             FrameworkElementFactory panel = new FrameworkElementFactory(typeof(StackPanel));
             panel.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
             ItemsPanel = new ItemsPanelTemplate(panel);
+            // The items, with the header under them.
+            FrameworkElementFactory header = new FrameworkElementFactory(typeof(ContentPresenter));
+            header.SetBinding(ContentPresenter.ContentProperty, new Binding("Header") { RelativeSource = RelativeSource.TemplatedParent });
+            header.SetValue(HorizontalAlignmentProperty, HorizontalAlignment.Center);
+            FrameworkElementFactory box = new FrameworkElementFactory(typeof(StackPanel));
+            box.SetValue(MarginProperty, new Thickness(4, 0, 4, 0));
+            box.AppendChild(new FrameworkElementFactory(typeof(ItemsPresenter)));
+            box.AppendChild(header);
+            Template = new ControlTemplate(typeof(RibbonGroupBox)) { VisualTree = box };
         }
 
         public string KeyTip { get; set; }
