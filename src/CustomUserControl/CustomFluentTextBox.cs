@@ -131,7 +131,7 @@ namespace MotionGO.CustomUserControl
         {
             if (EquipmentManage.Instance.CurrentEquipment != null && EquipmentManage.Instance.CurrentEquipment.CanReadParam())
             {
-                var result = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<UInt16>(Address, 1, 1);
+                var result = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<Int16>(Address, 1, 1);
 
                 if (result.Status == Enums.Status.Success)
                 {

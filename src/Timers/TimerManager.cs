@@ -263,20 +263,20 @@ namespace MotionGO.Timers
 
 
         /// <summary>
-        /// Shows the offline text and icon and blanks every status value, so stale readings are not
-        /// shown as live.
+        /// Blanks every status value, so stale readings are not shown as live, then shows the
+        /// offline text and icon.
         /// </summary>
         static void InitOffLineStatus()
         {
+            foreach (StatusBarViewModel item in StatusViewModel.Instance.StatusBarViewModels)
+            {
+                item.Val = string.Empty;
+            }
+
             if (StatusViewModel.Instance.OfflineStatusBarViewModel != null)
             {
                 StatusViewModel.Instance.OfflineStatusBarViewModel.Val = ChangeLanguageUtil.GetLanguageName(prefix + "ReadStatus_1_2_Online", "离线");
                 StatusViewModel.Instance.OfflineStatusBarViewModel.StatusImage = "/Assets/Svg/离线.svg";
-            }
-
-            foreach (StatusBarViewModel item in StatusViewModel.Instance.StatusBarViewModels)
-            {
-                item.Val = string.Empty;
             }
         }
 

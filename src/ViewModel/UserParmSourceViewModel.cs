@@ -73,11 +73,12 @@ namespace MotionGO.ViewModel
 		public string CurrentValue { get => currentValue; set { SetProperty(ref currentValue, value); WriteCurrent = currentValue; TFDCurrentValue = WriteCurrent; } }
 
 		/// <summary>
-		/// Device read path: the raw string goes to TFDCurrentValue and currentValue. writeCurrent
+		/// Device read path: the raw string goes to TFDCurrentValue and currentValue, raised as a
+		/// change of CurrentValue. writeCurrent
 		/// gets it by direct field assignment, so it is neither cut to an integer nor raised as a
 		/// change.
 		/// </summary>
-		public string ComReadCurrentValue { set { TFDCurrentValue = value; if (TFDCurrentValue != null) { }; SetProperty(ref currentValue, value); writeCurrent = value; } }
+		public string ComReadCurrentValue { set { TFDCurrentValue = value; if (TFDCurrentValue != null) { }; SetProperty(ref currentValue, value, nameof(CurrentValue)); writeCurrent = value; } }
 
 		public string WriteCurrent
 		{

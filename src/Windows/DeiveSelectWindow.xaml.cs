@@ -39,7 +39,12 @@ namespace MotionGO.Windows
                     ConfirmBtn_Click(null, null);
                 }));
             };
-            Deletegates.EventDeletegate.ToolBarConnectSuccess = Deletegates.EventDeletegate.ConnectSuccess;
+            // The toolbar panels raise this before Connecting(false): connecting ends first.
+            Deletegates.EventDeletegate.ToolBarConnectSuccess = () =>
+            {
+                this.Connecting(false);
+                Deletegates.EventDeletegate.ConnectSuccess();
+            };
 
             DriveSelectionViewModel tempVM =
                 MotionGO.Global.GlobalConfig.Instance.GetviewModel(typeof(DeiveSelectWindow)) as DriveSelectionViewModel;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using DriveSim;
 using MotionGO.Communications;
@@ -38,6 +39,12 @@ namespace MotionGO.Tests
                 Assert.Equal("65413", unsigned16.CurrentValue);
                 Assert.Equal("-123456789", signed32.CurrentValue);
                 Assert.Equal("1.500", float32.CurrentValue);
+
+                // The page's bulk reads store the value through ComReadCurrentValue; the 参数值 column binds CurrentValue.
+                var raised = new List<string>();
+                signed16.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
+                signed16.ComReadCurrentValue = "-124";
+                Assert.Contains("CurrentValue", raised);
 
                 signed16.CurrentValue = "45.9";
                 Assert.Equal("45", signed16.WriteCurrent);
