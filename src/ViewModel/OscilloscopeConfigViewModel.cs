@@ -440,6 +440,7 @@ namespace MotionGO.ViewModel
                 {
                     // Skipped while the series is not attached to a surface.
                     OscilloscopeViewModelParam.XyDataSeries.ParentSurface.ZoomState = SciChart.Charting.Visuals.ZoomStates.UserZooming;
+                    OscilloscopeViewModelParam.XyDataSeries.ParentSurface.ZoomExtents();
                 }
             }
         }

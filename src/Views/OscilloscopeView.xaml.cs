@@ -184,8 +184,9 @@ namespace MotionGO.Views
             }
 
             stringBuilder.AppendLine();
-            // The loader reads exactly this many data rows.
-            stringBuilder.Append(ChangeLanguageUtil.GetLanguageName(prefix + "SaveParameterGroup_StBu_8", "采样点数")).Append(WaveformFileSeparator).AppendLine(oscilloscopeViewModel.RenderableSeries[0].DataSeries.Count.ToString());
+            // The loader reads exactly this many data rows: those of the longest channel.
+            int rowCount = oscilloscopeViewModel.OscilloscopeConfigViewModels.Max(x => x.OscilloscopeViewModelParam.XyDataSeries?.Count ?? 0);
+            stringBuilder.Append(ChangeLanguageUtil.GetLanguageName(prefix + "SaveParameterGroup_StBu_8", "采样点数")).Append(WaveformFileSeparator).AppendLine(rowCount.ToString());
 
             int index = 1;
             foreach (OscilloscopeConfigViewModel oscilloscopeViewModelTemp in oscilloscopeViewModel.OscilloscopeConfigViewModels)
@@ -196,9 +197,9 @@ namespace MotionGO.Views
             }
 
             stringBuilder.AppendLine();
-            // The row count follows the first channel. A shorter channel gets "null" for the time
+            // The row count follows the longest channel. A shorter channel gets "null" for the time
             // and "0.000" for the value, and the loader skips cells whose time is "null".
-            for (int i = 0; i < oscilloscopeViewModel.OscilloscopeConfigViewModels[0].OscilloscopeViewModelParam.XyDataSeries.Count; i++)
+            for (int i = 0; i < rowCount; i++)
             {
                 for (int j = 0; j < oscilloscopeViewModel.OscilloscopeConfigViewModels.Count; j++)
                 {
@@ -927,7 +928,8 @@ namespace MotionGO.Views
                 if (userParm == null)
                     return;
 
-                OscilloscopeConfigViewModel oscilloscopeConfigViewModel = oscillListView.SelectedItem as OscilloscopeConfigViewModel;
+                // The row that the clicked combo belongs to: the click does not select the row.
+                OscilloscopeConfigViewModel oscilloscopeConfigViewModel = ((FrameworkElement)sender).DataContext as OscilloscopeConfigViewModel;
                 if (oscilloscopeConfigViewModel == null)
                     return;
                 var decimalPlace = MulLangeageUtils.GetNumByScale(MulLangeageUtils.GetSignificantDigitByUnit(userParm));

@@ -13,6 +13,7 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Windows.Media;
 using SciChart.Charting.ChartModifiers;
+using SciChart.Charting.Model.ChartSeries;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Numerics.CoordinateCalculators;
 using SciChart.Charting.Services;
@@ -397,7 +398,7 @@ namespace SciChart.Charting.Visuals.Axes
 
         IRange DataRange { get; }
 
-        IComparable MajorDelta { get; set; }
+        IComparable MajorDelta { get; }
 
         object AxisTitle { get; set; }
 
@@ -435,13 +436,11 @@ namespace SciChart.Charting.Visuals.Axes
 
         public Brush TickTextBrush { get; set; }
 
-        public IComparable MajorDelta
-        {
-            get { return MajorDeltaValue; }
-            set { MajorDeltaValue = value; }
-        }
+        public int MaxAutoTicks { get; set; } = 10;
 
-        protected abstract IComparable MajorDeltaValue { get; set; }
+        public IComparable MajorDelta => MajorDeltaValue;
+
+        protected abstract IComparable MajorDeltaValue { get; }
 
         public IRange VisibleRange
         {
@@ -497,21 +496,28 @@ namespace SciChart.Charting.Visuals.Axes
         public NumericAxis()
         {
             VisibleRange = new DoubleRange(0, 10);
-            MajorDelta = 1;
         }
 
-        private double majorDelta;
+        /// <summary>
+        /// Auto ticks: the step of 1, 2 or 5 times a power of ten that divides the visible range
+        /// into at most MaxAutoTicks steps.
+        /// </summary>
+        public new double MajorDelta => AutoMajorDelta(VisibleRange, MaxAutoTicks);
 
-        public new double MajorDelta
-        {
-            get { return majorDelta; }
-            set { majorDelta = value; }
-        }
+        protected override IComparable MajorDeltaValue => MajorDelta;
 
-        protected override IComparable MajorDeltaValue
+        internal static double AutoMajorDelta(IRange visibleRange, int maxAutoTicks)
         {
-            get { return majorDelta; }
-            set { majorDelta = Convert.ToDouble(value); }
+            double step = (visibleRange?.AsDoubleRange().Diff ?? 0) / maxAutoTicks;
+            double power = Math.Pow(10, Math.Floor(Math.Log10(step)));
+            foreach (double nice in new double[] { 1, 2, 5 })
+            {
+                if (nice * power >= step)
+                {
+                    return nice * power;
+                }
+            }
+            return 10 * power;
         }
     }
 
@@ -531,11 +537,7 @@ namespace SciChart.Charting.Visuals.Axes
             set { majorDelta = value; }
         }
 
-        protected override IComparable MajorDeltaValue
-        {
-            get { return majorDelta; }
-            set { majorDelta = (TimeSpan)value; }
-        }
+        protected override IComparable MajorDeltaValue => majorDelta;
     }
 }
 
@@ -608,15 +610,32 @@ namespace SciChart.Charting.Visuals.RenderableSeries
             "DataSeries", typeof(IDataSeries), typeof(BaseRenderableSeries),
             new PropertyMetadata(null, (d, e) => ((BaseRenderableSeries)d).AttachDataSeries()));
 
+        private bool isVisible = true;
+
         public BaseRenderableSeries()
         {
             YAxisId = "DefaultAxisId";
-            IsVisible = true;
         }
 
         public string YAxisId { get; set; }
 
-        public bool IsVisible { get; set; }
+        /// <summary>
+        /// A series made from a view model shows and hides with it, both ways.
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return ViewModel != null ? ViewModel.IsVisible : isVisible; }
+            set
+            {
+                isVisible = value;
+                if (ViewModel != null)
+                {
+                    ViewModel.IsVisible = value;
+                }
+            }
+        }
+
+        internal IRenderableSeriesViewModel ViewModel { get; set; }
 
         public Color Stroke { get; set; }
 
@@ -1121,7 +1140,7 @@ namespace SciChart.Charting.Model.ChartSeries
 
         public AxisAlignment AxisAlignment { get; set; }
 
-        public int MaxAutoTicks { get; set; }
+        public int MaxAutoTicks { get; set; } = 10;
 
         public bool DrawMajorBands { get; set; }
 
@@ -1136,20 +1155,7 @@ namespace SciChart.Charting.Model.ChartSeries
 
     public class NumericAxisViewModel : AxisBaseViewModel
     {
-        private IComparable majorDelta = 1.0;
-
-        public IComparable MajorDelta
-        {
-            get { return Axis != null ? ((IAxis)Axis).MajorDelta : majorDelta; }
-            set
-            {
-                majorDelta = value;
-                if (Axis != null)
-                {
-                    ((IAxis)Axis).MajorDelta = value;
-                }
-            }
-        }
+        public IComparable MajorDelta => Axis != null ? ((IAxis)Axis).MajorDelta : NumericAxis.AutoMajorDelta(VisibleRange, MaxAutoTicks);
 
         public LabelProviderBase LabelProvider { get; set; }
 
@@ -1175,7 +1181,7 @@ namespace SciChart.Charting.Model.ChartSeries
         public static IRenderableSeries MakeSeries(object viewModel)
         {
             IRenderableSeriesViewModel series = (IRenderableSeriesViewModel)viewModel;
-            return new FastLineRenderableSeries { YAxisId = series.YAxisId, DataSeries = series.DataSeries, IsVisible = series.IsVisible, Stroke = series.Stroke };
+            return new FastLineRenderableSeries { ViewModel = series, YAxisId = series.YAxisId, DataSeries = series.DataSeries, Stroke = series.Stroke };
         }
 
         public static AxisBase MakeAxis(object viewModel)
@@ -1184,7 +1190,7 @@ namespace SciChart.Charting.Model.ChartSeries
             AxisBase axis;
             if (axisViewModel is NumericAxisViewModel numeric)
             {
-                axis = new NumericAxis { MajorDelta = System.Convert.ToDouble(numeric.MajorDelta), AutoRange = numeric.AutoRange, TickTextBrush = numeric.TickTextBrush };
+                axis = new NumericAxis { AutoRange = numeric.AutoRange, TickTextBrush = numeric.TickTextBrush };
             }
             else
             {
@@ -1194,6 +1200,7 @@ namespace SciChart.Charting.Model.ChartSeries
             axis.AxisAlignment = axisViewModel.AxisAlignment;
             axis.AxisTitle = axisViewModel.AxisTitle;
             axis.Visibility = axisViewModel.Visibility;
+            axis.MaxAutoTicks = axisViewModel.MaxAutoTicks;
             if (axisViewModel.VisibleRange != null)
             {
                 axis.VisibleRange = axisViewModel.VisibleRange;
