@@ -47,6 +47,7 @@ namespace MotionGO.ViewModel
         public string SamplingFrequency { get; set; } = "×125μs";                       //采样频率
         public string ScichartBackColor { get; set; } = "Black";                                     //scichart背景颜色
         private List<string> decimalPlaceCmbItems = new List<string>();
+        [Newtonsoft.Json.JsonIgnore]
         public List<string> DecimalPlaceCmbItems
         {
             get

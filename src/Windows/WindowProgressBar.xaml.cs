@@ -83,10 +83,6 @@ namespace MotionGO.Windows
             }
             TriggerDisplayState.Background = Brushes.LightYellow;
             TriggerDisplayState.FontSize = 13;
-            if (!worker.IsBusy)
-            {
-                worker.RunWorkerAsync();
-            }
         }
 
         /// <summary>

@@ -182,6 +182,8 @@ namespace SciChart.Charting.Model.DataSeries
 
         int Count { get; }
 
+        IList XValues { get; }
+
         IList YValues { get; }
 
         IRange XRange { get; }
@@ -215,6 +217,8 @@ namespace SciChart.Charting.Model.DataSeries
         public List<TX> XValues => xValues;
 
         public List<TY> YValues => yValues;
+
+        IList IDataSeries.XValues => xValues;
 
         IList IDataSeries.YValues => yValues;
 
@@ -484,10 +488,16 @@ namespace SciChart.Charting.Visuals.Axes
 
         public IRange GetMaximumRange() => DataRange ?? VisibleRange;
 
+        /// <summary>
+        /// Axes are not laid out: they span the surface's plot area, and pixels are fractions of
+        /// the axis while the surface has no size either.
+        /// </summary>
         public ICoordinateCalculator<double> GetCurrentCoordinateCalculator()
         {
             DoubleRange range = VisibleRange?.AsDoubleRange() ?? new DoubleRange(0, 10);
-            return new LinearCoordinateCalculator(range.Min, range.Max, IsXAxis ? ActualWidth : ActualHeight, !IsXAxis);
+            FrameworkElement surface = ParentSurface as FrameworkElement;
+            double size = surface == null ? 0 : IsXAxis ? surface.ActualWidth : surface.ActualHeight;
+            return new LinearCoordinateCalculator(range.Min, range.Max, size > 0 ? size : 1, !IsXAxis);
         }
     }
 
@@ -766,7 +776,41 @@ namespace SciChart.Charting.ChartModifiers
     {
         public ObservableCollection<VerticalLineAnnotation> VerticalLines { get; } = new ObservableCollection<VerticalLineAnnotation>();
 
-        public ChartDataObject SeriesData { get; } = new ChartDataObject();
+        internal ISciChartSurface ParentSurface { get; set; }
+
+        /// <summary>
+        /// For each vertical line, each series' value at the line's X: the Y of its point nearest
+        /// that X.
+        /// </summary>
+        public ChartDataObject SeriesData
+        {
+            get
+            {
+                ChartDataObject data = new ChartDataObject();
+                if (ParentSurface == null)
+                {
+                    return data;
+                }
+                foreach (VerticalLineAnnotation line in VerticalLines)
+                {
+                    double x = Convert.ToDouble(line.X1);
+                    foreach (IRenderableSeries series in ParentSurface.RenderableSeries.Where(r => r.DataSeries != null && r.DataSeries.HasValues))
+                    {
+                        IList xValues = series.DataSeries.XValues;
+                        int nearest = 0;
+                        for (int i = 1; i < xValues.Count; i++)
+                        {
+                            if (Math.Abs(Convert.ToDouble(xValues[i]) - x) < Math.Abs(Convert.ToDouble(xValues[nearest]) - x))
+                            {
+                                nearest = i;
+                            }
+                        }
+                        data.SeriesInfo.Add(new SeriesInfo { RenderableSeries = series, XValue = x, YValue = Convert.ToDouble(series.DataSeries.YValues[nearest]) });
+                    }
+                }
+                return data;
+            }
+        }
     }
 }
 
@@ -911,10 +955,21 @@ namespace SciChart.Charting.Visuals
 
         public AnnotationCollection Annotations { get; } = new AnnotationCollection();
 
+        /// <summary>
+        /// The lines of a slice modifier in the group are attached as the surface's annotations.
+        /// </summary>
         public IChartModifier ChartModifier
         {
             get { return chartModifier; }
-            set { chartModifier = value; }
+            set
+            {
+                chartModifier = value;
+                if (value is ModifierGroup group)
+                {
+                    AttachAll(group.ChildModifiers);
+                    group.ChildModifiers.CollectionChanged += (s, e) => AttachAll(e.NewItems);
+                }
+            }
         }
 
         IAxis ISciChartSurface.XAxis => XAxis;
@@ -984,6 +1039,10 @@ namespace SciChart.Charting.Visuals
                         break;
                     case AnnotationBase annotation:
                         annotation.ParentSurface = this;
+                        break;
+                    case VerticalSliceModifier slice:
+                        slice.ParentSurface = this;
+                        AttachAll(slice.VerticalLines);
                         break;
                 }
             }
