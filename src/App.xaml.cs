@@ -3,6 +3,9 @@ using System.Windows;
 
 namespace MotionGO
 {
+    /// <summary>
+    /// App.xaml 的交互逻辑
+    /// </summary>
     public partial class App : Application
     {
         protected override void OnStartup(StartupEventArgs e)

@@ -4,6 +4,9 @@ using System.Windows;
 
 namespace MotionGO
 {
+    /// <summary>
+    /// MainWindow.xaml 的交互逻辑
+    /// </summary>
     public partial class MainWindow : Window
     {
         public MainWindow()

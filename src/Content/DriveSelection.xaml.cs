@@ -12,6 +12,7 @@ namespace MotionGO.Content
     {
         public DriveSelection()
         {
+            // Builds the two list boxes and two content areas declared in the XAML.
             InitializeComponent();
             DataContextChanged += (sender, e) =>
             {

@@ -11,9 +11,6 @@ namespace DriveSim
 {
     public class Drive
     {
-        /// <summary>Register that starts (1) and stops (2) the serial stream.</summary>
-        public const ushort StreamControl = 0x3214;
-
         /// <summary>A write here starts the black-box capture over.</summary>
         public const ushort CaptureStart = 0x32F0;
 
@@ -28,7 +25,6 @@ namespace DriveSim
         private int capturePointer;
         private TcpListener listener;
         private SerialPort serialPort;
-        private volatile bool streaming;
 
         public Drive(byte slaveAddress = 1)
         {
@@ -61,7 +57,6 @@ namespace DriveSim
 
         public void Stop()
         {
-            streaming = false;
             listener?.Stop();
             serialPort?.Close();
         }
@@ -101,19 +96,9 @@ namespace DriveSim
                         continue;
                     }
                     List<byte> frame = new List<byte> { header[0], header[1], 0, 0 };
-                    if (pdu.Length > 0 && pdu[0] == 0x7B)
-                    {
-                        // The page read answers with the whole serial frame behind the header.
-                        byte[] page = PageFrame(pdu);
-                        frame.AddRange(new byte[] { (byte)(page.Length >> 8), (byte)page.Length });
-                        frame.AddRange(page);
-                    }
-                    else
-                    {
-                        byte[] reply = Answer(pdu);
-                        frame.AddRange(new byte[] { (byte)((reply.Length + 1) >> 8), (byte)(reply.Length + 1), header[6] });
-                        frame.AddRange(reply);
-                    }
+                    byte[] reply = Answer(pdu);
+                    frame.AddRange(new byte[] { (byte)((reply.Length + 1) >> 8), (byte)(reply.Length + 1), header[6] });
+                    frame.AddRange(reply);
                     stream.Write(frame.ToArray(), 0, frame.Count);
                 }
             }
@@ -194,33 +179,19 @@ namespace DriveSim
                 }
                 byte[] pdu = new byte[length - 3];
                 Array.Copy(frame, 1, pdu, 0, pdu.Length);
-                byte[] reply = pdu[0] == 0x7B ? PageFrame(pdu) : RtuFrame(Answer(pdu));
-                lock (serialPort)
-                {
-                    serialPort.Write(reply, 0, reply.Length);
-                }
-                if (pdu[0] == 0x06 && ((pdu[1] << 8) | pdu[2]) == StreamControl && ((pdu[3] << 8) | pdu[4]) == 1 && !streaming)
-                {
-                    streaming = true;
-                    new Thread(StreamLoop) { IsBackground = true }.Start();
-                }
+                byte[] reply = RtuFrame(Answer(pdu));
+                serialPort.Write(reply, 0, reply.Length);
             }
         }
 
         /// <summary>0 while the length is not known yet.</summary>
         private static int RtuRequestLength(List<byte> buffer)
         {
-            switch (buffer[1])
+            if (buffer[1] == 0x10)
             {
-                case 0x05:
-                    // A single value byte, as MotionGO sends it.
-                    return 7;
-                case 0x0F:
-                case 0x10:
-                    return buffer.Count < 7 ? 0 : 9 + buffer[6];
-                default:
-                    return 8;
+                return buffer.Count < 7 ? 0 : 9 + buffer[6];
             }
+            return 8;
         }
 
         /// <summary>
@@ -235,31 +206,14 @@ namespace DriveSim
             switch (function)
             {
                 case 0x03:
-                case 0x04:
                     if (quantity < 1 || quantity > 125)
                     {
                         return Exception(function, 0x03);
                     }
                     return ReadRegisters(function, address, quantity);
-                case 0x01:
-                case 0x02:
-                    if (quantity < 1 || quantity > 2000)
-                    {
-                        return Exception(function, 0x03);
-                    }
-                    return ReadBits(function, address, quantity);
-                case 0x05:
-                    WriteBit(address, pdu[3] == 0xFF);
-                    return (byte[])pdu.Clone();
                 case 0x06:
                     WriteRegister(address, (ushort)quantity);
                     return (byte[])pdu.Clone();
-                case 0x0F:
-                    for (int i = 0; i < quantity; i++)
-                    {
-                        WriteBit(address + i, (pdu[6 + i / 8] & (1 << (i % 8))) != 0);
-                    }
-                    return new byte[] { function, pdu[1], pdu[2], pdu[3], pdu[4] };
                 case 0x10:
                     if (quantity < 1 || quantity > 123 || pdu[5] != quantity * 2)
                     {
@@ -270,8 +224,6 @@ namespace DriveSim
                         WriteRegister(address + i, (ushort)((pdu[6 + 2 * i] << 8) | pdu[7 + 2 * i]));
                     }
                     return new byte[] { function, pdu[1], pdu[2], pdu[3], pdu[4] };
-                case 0x7B:
-                    return new byte[] { function };
                 default:
                     return Exception(function, 0x01);
             }
@@ -308,35 +260,6 @@ namespace DriveSim
             return reply;
         }
 
-        /// <summary>Bit n of a bit read is bit n of the register memory, low bit first.</summary>
-        private byte[] ReadBits(byte function, int address, int quantity)
-        {
-            byte[] reply = new byte[2 + (quantity + 7) / 8];
-            reply[0] = function;
-            reply[1] = (byte)((quantity + 7) / 8);
-            lock (sync)
-            {
-                for (int i = 0; i < quantity; i++)
-                {
-                    int bit = address + i;
-                    if ((registers[(bit >> 4) & 0xFFFF] & (1 << (bit & 15))) != 0)
-                    {
-                        reply[2 + i / 8] |= (byte)(1 << (i % 8));
-                    }
-                }
-            }
-            return reply;
-        }
-
-        private void WriteBit(int bit, bool on)
-        {
-            lock (sync)
-            {
-                int index = (bit >> 4) & 0xFFFF;
-                registers[index] = on ? (ushort)(registers[index] | (1 << (bit & 15))) : (ushort)(registers[index] & ~(1 << (bit & 15)));
-            }
-        }
-
         private void WriteRegister(int address, ushort value)
         {
             lock (sync)
@@ -347,76 +270,6 @@ namespace DriveSim
                     capturePointer = 0;
                 }
             }
-            if (address == StreamControl && value == 2)
-            {
-                streaming = false;
-            }
-        }
-
-        /// <summary>
-        /// The 0x7B page read: 7 header bytes, the 64 registers of the page (128 bytes) and the
-        /// 16-bit sum of the bytes before it, low byte first.
-        /// </summary>
-        private byte[] PageFrame(byte[] pdu)
-        {
-            byte[] frame = new byte[137];
-            frame[0] = SlaveAddress;
-            Array.Copy(pdu, 0, frame, 1, Math.Min(pdu.Length, 5));
-            int page = pdu.Length > 2 ? pdu[2] : 0;
-            lock (sync)
-            {
-                for (int i = 0; i < 64; i++)
-                {
-                    ushort value = registers[(page * 64 + i) & 0xFFFF];
-                    frame[7 + 2 * i] = (byte)(value >> 8);
-                    frame[8 + 2 * i] = (byte)value;
-                }
-            }
-            Sum(frame, 135);
-            return frame;
-        }
-
-        /// <summary>
-        /// The serial stream: 137-byte frames of 64 counting words until 0x3214 := 2.
-        /// </summary>
-        private void StreamLoop()
-        {
-            ushort counter = 0;
-            while (streaming && serialPort != null && serialPort.IsOpen)
-            {
-                byte[] frame = new byte[137];
-                frame[0] = SlaveAddress;
-                frame[1] = 0x06;
-                for (int i = 0; i < 64; i++, counter++)
-                {
-                    frame[7 + 2 * i] = (byte)(counter >> 8);
-                    frame[8 + 2 * i] = (byte)counter;
-                }
-                Sum(frame, 135);
-                try
-                {
-                    lock (serialPort)
-                    {
-                        serialPort.Write(frame, 0, frame.Length);
-                    }
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                Thread.Sleep(20);
-            }
-        }
-
-        private static void Sum(byte[] frame, int count)
-        {
-            int sum = 0;
-            for (int i = 0; i < count; i++)
-            {
-                sum += frame[i];
-            }
-            frame[count] = (byte)sum;
-            frame[count + 1] = (byte)(sum >> 8);
         }
 
         /// <summary>

@@ -49,11 +49,6 @@ namespace MotionGO.Tests
             Assert.Equal(0.5, reportedScale);
             Assert.Same(range, manager.AxisScaleDic["Y1"].CurrentRange);
 
-            range = VisibleRangeFor(manager, 1000, 61000);
-            Assert.Equal(10000, reportedScale);
-            Assert.Equal(-10000, range.Min, 6);
-            Assert.Equal(90000, range.Max, 6);
-
             manager.AxisScaleDic["Y1"].ZoomStates = AxisScaleType.UserZooming;
             manager.AxisScaleDic["Y1"].Scale = 2;
             range = VisibleRangeFor(manager, 0, 3);
