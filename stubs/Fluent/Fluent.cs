@@ -138,9 +138,9 @@ namespace Fluent
                 return;
             }
             FrameworkElementFactory groupHeader = new FrameworkElementFactory(typeof(TextBlock));
-            groupHeader.SetValue(TextBlock.TextProperty, System.Convert.ToString(group.Header));
-            groupHeader.SetValue(TextBlock.BackgroundProperty, group.Background);
-            groupHeader.SetValue(TextBlock.ForegroundProperty, group.Foreground);
+            groupHeader.SetBinding(TextBlock.TextProperty, new Binding("Header") { Source = group });
+            groupHeader.SetBinding(TextBlock.BackgroundProperty, new Binding("Background") { Source = group });
+            groupHeader.SetBinding(TextBlock.ForegroundProperty, new Binding("Foreground") { Source = group });
             FrameworkElementFactory header = new FrameworkElementFactory(typeof(ContentPresenter));
             header.SetBinding(ContentPresenter.ContentProperty, new Binding());
             FrameworkElementFactory panel = new FrameworkElementFactory(typeof(StackPanel));
