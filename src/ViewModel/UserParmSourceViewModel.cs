@@ -74,9 +74,8 @@ namespace MotionGO.ViewModel
 
 		/// <summary>
 		/// Device read path: the raw string goes to TFDCurrentValue and currentValue, raised as a
-		/// change of CurrentValue. writeCurrent
-		/// gets it by direct field assignment, so it is neither cut to an integer nor raised as a
-		/// change.
+		/// change of CurrentValue. writeCurrent gets it by direct field assignment, so it is
+		/// neither cut to an integer nor raised as a change.
 		/// </summary>
 		public string ComReadCurrentValue { set { TFDCurrentValue = value; if (TFDCurrentValue != null) { }; SetProperty(ref currentValue, value, nameof(CurrentValue)); writeCurrent = value; } }
 

@@ -131,12 +131,7 @@ namespace Fluent
         private static void OnGroupChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             RibbonTabItem tab = (RibbonTabItem)d;
-            RibbonContextualTabGroup group = e.NewValue as RibbonContextualTabGroup;
-            if (group == null)
-            {
-                tab.HeaderTemplate = null;
-                return;
-            }
+            RibbonContextualTabGroup group = (RibbonContextualTabGroup)e.NewValue;
             FrameworkElementFactory groupHeader = new FrameworkElementFactory(typeof(TextBlock));
             groupHeader.SetBinding(TextBlock.TextProperty, new Binding("Header") { Source = group });
             groupHeader.SetBinding(TextBlock.BackgroundProperty, new Binding("Background") { Source = group });

@@ -328,7 +328,7 @@ namespace SciChart.Charting.Numerics.CoordinateCalculators
     /// <summary>
     /// Linear map between a visible range and a pixel size; vertical axes grow upwards.
     /// </summary>
-    public class LinearCoordinateCalculator : ICoordinateCalculator<double>
+    internal class LinearCoordinateCalculator : ICoordinateCalculator<double>
     {
         private readonly double min;
         private readonly double max;
@@ -352,7 +352,7 @@ namespace SciChart.Charting.Numerics.CoordinateCalculators
         public double GetDataValue(double pixelCoordinate)
         {
             double pixel = isVertical ? size - pixelCoordinate : pixelCoordinate;
-            return size == 0 ? min : min + pixel / size * (max - min);
+            return min + pixel / size * (max - min);
         }
     }
 }
@@ -440,7 +440,7 @@ namespace SciChart.Charting.Visuals.Axes
 
         public Brush TickTextBrush { get; set; }
 
-        public int MaxAutoTicks { get; set; } = 10;
+        internal int MaxAutoTicks { get; set; } = 10;
 
         public IComparable MajorDelta => MajorDeltaValue;
 
