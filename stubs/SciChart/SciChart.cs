@@ -1043,6 +1043,7 @@ namespace SciChart.Charting.Visuals
                     case VerticalSliceModifier slice:
                         slice.ParentSurface = this;
                         AttachAll(slice.VerticalLines);
+                        slice.VerticalLines.CollectionChanged += (s, e) => AttachAll(e.NewItems);
                         break;
                 }
             }
