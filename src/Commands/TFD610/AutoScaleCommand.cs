@@ -61,13 +61,13 @@ namespace MotionGO.Commands.TFD610
         }
         /// <summary>
         /// Combines the requested state with the "YTiled" state. For example, Tiled plus AtExtents
-        /// gives Tiled_AtExtents. Without a "YTiled" entry, or for any other combination, the
-        /// channel state stays unchanged.
+        /// gives Tiled_AtExtents. Without a "YTiled" entry or a channel entry, or for any other
+        /// combination, the channel state stays unchanged.
         /// </summary>
         private void SetZoomStates(AxisScaleType curretnStates)
         {
             var scrollingViewportManager = oscilloscopeViewModelParam.ScrollingViewportManager;
-            if (!scrollingViewportManager.AxisScaleDic.ContainsKey("YTiled"))
+            if (!scrollingViewportManager.AxisScaleDic.ContainsKey("YTiled") || !scrollingViewportManager.AxisScaleDic.ContainsKey(oscilloscopeViewModelParam.Id))
             {
                 return;
             }
