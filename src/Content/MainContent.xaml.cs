@@ -346,17 +346,25 @@ namespace MotionGO.Content
 
         private void OpenProject(string path)
         {
-            ClearConfig();
             if (!File.Exists(path))
             {
                 return;
             }
-            openProjectName = Path.GetFileName(path);
             JsonSerializerSettings settings = new JsonSerializerSettings();
             settings.PreserveReferencesHandling = PreserveReferencesHandling.Objects;
             settings.ReferenceLoopHandling = ReferenceLoopHandling.Serialize;
             settings.TypeNameHandling = TypeNameHandling.All;
-            Dictionary<string, object> config = JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(path), settings);
+            Dictionary<string, object> config;
+            try
+            {
+                config = JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(path), settings);
+            }
+            catch (JsonException)
+            {
+                return;
+            }
+            ClearConfig();
+            openProjectName = path;
             GlobalConfig.Instance.ViewModelConfig = config;
             GlobalConfig.Instance.InitGlobalViewModel();
             DriveSelectionViewModel driveSelection = GlobalConfig.Instance.GetviewModelConfig<DriveSelectionViewModel>(typeof(DeiveSelectWindow));
