@@ -165,7 +165,7 @@ namespace MotionGO.CustomUserControl
                 }
 
                 //软件中保留小数乘以100
-                vaual = vaual * 100;
+                vaual = Math.Round(vaual * 100, 6);
                 // The cast drops the fraction toward zero: "12.345" becomes 1234.5 and 1234 is
                 // sent.
                 Int16 result2 = (Int16)vaual;
