@@ -281,7 +281,16 @@ namespace MotionGO.Global
                         oscilloscopeVMsConfig.DecimalPlace = item.DecimalPlace;
                         oscilloscopeViewModelConfigNew.OscilloscopeConfigViewModels.Add(oscilloscopeVMsConfig);
                     }
-                    oscilloscopeViewModelConfigNew.SampleSetViewModel = oscilloscopeViewModelOld.SampleSetViewModel;
+                    SampleSetViewModel sampleSetOld = oscilloscopeViewModelOld.SampleSetViewModel;
+                    oscilloscopeViewModelConfigNew.SampleSetViewModel = sampleSetOld == null ? null : new SampleSetViewModel
+                    {
+                        SampleNum = sampleSetOld.SampleNum,
+                        SampleTimeCmbSource = sampleSetOld.SampleTimeCmbSource,
+                        SampleTime = sampleSetOld.SampleTime,
+                        SampleInterval = sampleSetOld.SampleInterval,
+                        FalultStrategy = sampleSetOld.FalultStrategy,
+                        FaultNum = sampleSetOld.FaultNum
+                    };
                     oscilloscopeViewModelConfigNew.OscilloscopeXaxisViewModel.XMajTickCmbSelectedValue = oscilloscopeViewModelOld.OscilloscopeXaxisViewModel.XMajTickCmbSelectedValue;
                     oscilloscopeViewModelConfigNew.OscilloscopeXaxisViewModel.Brush = oscilloscopeViewModelOld.OscilloscopeXaxisViewModel.Brush;
                     SetviewModelConfig(key, oscilloscopeViewModelConfigNew);
