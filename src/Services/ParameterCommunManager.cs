@@ -425,7 +425,7 @@ namespace MotionGO.Services
 					}
 					else if (listViewSource.ByteSize == "f32")
 					{
-						res = equipment.ModbusRtu.WriteDoubleRegisterNew(equipment.SlaveAddress, tAddress, value);
+						res = equipment.ModbusRtu.WriteDoubleRegisterNew(equipment.SlaveAddress, tAddress, (float)value);
 					}
 
 					if (res != null && res.Status == Enums.Status.Success)
