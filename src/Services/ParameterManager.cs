@@ -699,6 +699,7 @@ namespace MotionGO.Services
             {
                 if (specialInOutParamViewModels == null)
                 {
+                    lock (locker1)
                     lock (locker2)
                     {
                         // When this getter is reached before UserParmSourceViewModels is loaded,
