@@ -37,7 +37,7 @@ namespace MotionGO.Untils.ExtensionMethod
                 }
             }
 
-            return str.PadLeft(totalByteCount - dcount, c);
+            return str.PadLeft(System.Math.Max(0, totalByteCount - dcount), c);
         }
 
         public static string PadRightEx(this string str, System.Text.Encoding coding, int totalByteCount, char c = ' ')
@@ -54,7 +54,7 @@ namespace MotionGO.Untils.ExtensionMethod
                     dcount = dcount + count;
                 }
             }
-            return str.PadRight(totalByteCount - dcount, c);
+            return str.PadRight(System.Math.Max(0, totalByteCount - dcount), c);
         }
     }
 }
