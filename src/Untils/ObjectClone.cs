@@ -11,8 +11,9 @@ namespace MotionGO.Untils
     {
         /// <summary>
         /// Copies writable public properties onto a new instance of the runtime type, which needs a
-        /// parameterless constructor. Primitives, strings and enums are copied by value, and other
-        /// property values are cloned recursively the same way.
+        /// parameterless constructor. Primitives, strings, enums and other value types are copied by
+        /// value, other property values and the items of a list are cloned recursively the same
+        /// way, and indexers are skipped.
         /// </summary>
         public static T DeepPropertiesClone<T>(T source) where T : class
         {
@@ -22,7 +23,7 @@ namespace MotionGO.Untils
             PropertyInfo[] propertyInfo = type.GetProperties();
             foreach (var item in propertyInfo)
             {
-                if (item.CanWrite)
+                if (item.CanWrite && item.GetIndexParameters().Length == 0)
                 {
                     if (item.PropertyType.IsPrimitive && item.CanWrite)
                     {
@@ -38,11 +39,26 @@ namespace MotionGO.Untils
                     }
                     else
                     {
-                        item.SetValue(new_obj, DeepPropertiesClone<object>(item.GetValue(source)));
+                        item.SetValue(new_obj, CloneValue(item.GetValue(source)));
                     }
                 }
             }
+            System.Collections.IList sourceList = source as System.Collections.IList;
+            if (sourceList != null)
+            {
+                System.Collections.IList targetList = (System.Collections.IList)new_obj;
+                foreach (var element in sourceList)
+                {
+                    targetList.Add(CloneValue(element));
+                }
+            }
             return new_obj;
+        }
+
+        private static object CloneValue(object value)
+        {
+            if (value == null || value is string || value.GetType().IsValueType) return value;
+            return DeepPropertiesClone<object>(value);
         }
 
         public static System.Collections.ObjectModel.ObservableCollection<T> ObservableCollectionClone<T>(System.Collections.ObjectModel.ObservableCollection<T> inputList)
