@@ -71,7 +71,7 @@ namespace MotionGO.ViewModel
         /// connection views select their list entry by substring match on this text, so it must
         /// stay a substring of one entry, and a null value makes that match throw.
         /// </summary>
-        private string comConfig;
+        private string comConfig = string.Empty;
         /// <summary>
         /// 打开配置，字长，停止位，奇偶校验
         /// 示例:[0]modbusRtu(8,N,2)    
