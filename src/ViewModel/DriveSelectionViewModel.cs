@@ -112,7 +112,7 @@ namespace MotionGO.ViewModel
                         
                             configVM = new CommunicationConfigViewModel();
                             configVM.Id = row["Id"].ToString();
-                            configVM.Name =ChangeLanguageUtil.GetLanguageName(prefix+ "CommunType_Name", configVM.Id, drow["Name"].ToString());
+                            configVM.Name =ChangeLanguageUtil.GetLanguageName(prefix+ "CommunType_Name", configVM.Id, row["Name"].ToString());
                             configVM.Description = ChangeLanguageUtil.GetLanguageName(prefix + "CommunType_Desc", configVM.Id, row["Description"].ToString());
                             configVM.CommunicationType = (CommunicationType)Enum.Parse(typeof(CommunicationType), row["CommunicationType"].ToString());
                             // These casts throw if the column holds DBNull, which aborts the load
