@@ -116,13 +116,13 @@ namespace MotionGO.ViewModel
                 {
                     if (ParametersFromServo != null)
                     {
-                        originParametersFromServo = ParametersFromServo;
-                        ParametersFromServo = new ObservableCollection<UserParmSourceViewModel>(ParametersFromServo.Where(x => x.IsDifferent).ToList());
+                        originParametersFromServo ??= ParametersFromServo;
+                        ParametersFromServo = new ObservableCollection<UserParmSourceViewModel>(originParametersFromServo.Where(x => x.IsDifferent).ToList());
                     }
                     if (ParametersFromFile != null)
                     {
-                        originParametersFromFile = ParametersFromFile;
-                        ParametersFromFile = new ObservableCollection<UserParmSourceViewModel>(ParametersFromFile.Where(x => x.IsDifferent).ToList());
+                        originParametersFromFile ??= ParametersFromFile;
+                        ParametersFromFile = new ObservableCollection<UserParmSourceViewModel>(originParametersFromFile.Where(x => x.IsDifferent).ToList());
                     }
                 }
             }
@@ -265,7 +265,7 @@ namespace MotionGO.ViewModel
                     userEditParmViews = ObjectClone.ObservableCollectionClone(ParametersServos);
                 }
 
-                FileStream fs = new(fileName, FileMode.Open);
+                FileStream fs = new(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader sr = new(fs);
                 // CRLF and LF are both turned into CR before splitting, and blank lines are
                 // dropped.
@@ -509,17 +509,19 @@ namespace MotionGO.ViewModel
             {
                 // Rows are paired by index, so both lists must be in the same order and the file
                 // list at least as long as the servo list.
-                for (int i = 0; i < parametersFromServo.Count; i++)
+                var servoList = originParametersFromServo ?? parametersFromServo;
+                var fileList = originParametersFromFile ?? parametersFromFile;
+                for (int i = 0; i < servoList.Count; i++)
                 {
-                    if (parametersFromServo[i].CurrentValue != parametersFromFile[i].CurrentValue)
+                    if (servoList[i].CurrentValue != fileList[i].CurrentValue)
                     {
-                        parametersFromServo[i].IsDifferent = true;
-                        parametersFromFile[i].IsDifferent = true;
+                        servoList[i].IsDifferent = true;
+                        fileList[i].IsDifferent = true;
                     }
-                    else if (parametersFromServo[i].CurrentValue == parametersFromFile[i].CurrentValue)
+                    else if (servoList[i].CurrentValue == fileList[i].CurrentValue)
                     {
-                        parametersFromServo[i].IsDifferent = false;
-                        parametersFromFile[i].IsDifferent = false;
+                        servoList[i].IsDifferent = false;
+                        fileList[i].IsDifferent = false;
                     }
                 }
             }
