@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using MotionGO.Enums;
 using MotionGO.Untils;
@@ -7,6 +8,7 @@ using MotionGO.ViewModel.Scicharts;
 using SciChart.Charting.Numerics.CoordinateCalculators;
 using SciChart.Charting.Visuals;
 using SciChart.Charting.Visuals.Axes;
+using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Data.Model;
 using Xunit;
 
@@ -14,12 +16,12 @@ namespace MotionGO.Tests
 {
     public class OscilloscopeScaleTests
     {
-        /// <summary>A Y axis as the viewport manager sees it.</summary>
-        private sealed class YAxis : IAxis
+        /// <summary>An axis as the viewport manager sees it.</summary>
+        private sealed class Axis : IAxis
         {
             public string Id { get; set; }
             public IRange VisibleRange { get; set; }
-            public IRange DataRange => null;
+            public IRange DataRange { get; set; }
             public IComparable MajorDelta { get; set; }
             public object AxisTitle { get; set; }
             public bool IsXAxis { get; set; }
@@ -28,10 +30,21 @@ namespace MotionGO.Tests
             public ICoordinateCalculator<double> GetCurrentCoordinateCalculator() => null;
         }
 
+        /// <summary>A surface as the viewport manager sees it: its zoom state and axes.</summary>
+        private sealed class Surface : ISciChartSurface
+        {
+            public ZoomStates ZoomState { get; set; }
+            public IAxis XAxis { get; set; }
+            public IList<IAxis> YAxes { get; } = new List<IAxis>();
+            public IList<IRenderableSeries> RenderableSeries { get; } = new List<IRenderableSeries>();
+            public void ZoomExtents() { }
+            public void InvalidateElement() { }
+        }
+
         private static DoubleRange VisibleRangeFor(ScrollingViewportManager manager, double min, double max)
         {
             MethodInfo calculate = typeof(ScrollingViewportManager).GetMethod("CalVisibleRange", BindingFlags.NonPublic | BindingFlags.Instance);
-            return (DoubleRange)calculate.Invoke(manager, new object[] { new DoubleRange(min, max), new YAxis { Id = "Y1" } });
+            return (DoubleRange)calculate.Invoke(manager, new object[] { new DoubleRange(min, max), new Axis { Id = "Y1" } });
         }
 
         [Fact]
@@ -54,6 +67,18 @@ namespace MotionGO.Tests
             range = VisibleRangeFor(manager, 0, 3);
             Assert.Equal(-8, range.Min, 6);
             Assert.Equal(12, range.Max, 6);
+        }
+
+        [Fact]
+        public void TimeAxisKeepsItsRightEdgeWhenTheViewAlreadyReachesPastTheData()
+        {
+            var start = new DateTime(2026, 1, 1);
+            var xAxis = new Axis { Id = "X", IsXAxis = true, DataRange = new DateRange(start, start.AddSeconds(10)), VisibleRange = new DateRange(start, start.AddSeconds(20)) };
+            var surface = new Surface { XAxis = xAxis };
+            var manager = new ScrollingViewportManager(600);
+            manager.AttachSciChartSurface(surface);
+            manager.UpdateAxes(surface);
+            Assert.Equal(start.AddSeconds(20), ((DateRange)xAxis.VisibleRange).Max);
         }
 
         [Fact]

@@ -99,7 +99,7 @@ namespace MotionGO.ViewModel.Scicharts
             else
             {
 
-                return new DateRange(newRange.Min, newRange.Max);
+                return new DateRange(newRange.Min, xmax);
             }
         }
 
