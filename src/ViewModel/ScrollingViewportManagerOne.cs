@@ -545,10 +545,11 @@ namespace MotionGO.ViewModel
                 ys[i] = min + (majorScale * i);
             }
 
-            // When the ten-step window crosses zero, it becomes exactly five steps either side of
-            // zero, so zero sits on the middle tick. Only the two ends change, and only they are
-            // returned.
-            if (ys[0] < 0 && ys[MajorTickCount] > 0)
+            // When the ten-step window crosses zero and the data fits within five steps either
+            // side of zero, it becomes exactly five steps either side of zero, so zero sits on the
+            // middle tick. Only the two ends change, and only they are returned.
+            if (ys[0] < 0 && ys[MajorTickCount] > 0
+                && r.Min >= majorScale * -5 && r.Max <= majorScale * 5)
             {
                 ys[0] = majorScale * -5;
                 ys[MajorTickCount] = majorScale * 5;
@@ -622,7 +623,8 @@ namespace MotionGO.ViewModel
                 ys[i] = min + (majorScale * i);
             }
 
-            if (ys[0] < 0 && ys[MajorTickCount] > 0)
+            if (ys[0] < 0 && ys[MajorTickCount] > 0
+                && r.Min >= majorScale * -5 && r.Max <= majorScale * 5)
             {
                 ys[0] = majorScale * -5;
                 ys[MajorTickCount] = majorScale * 5;
@@ -832,6 +834,7 @@ namespace MotionGO.ViewModel
                 // steps were just set equal, so the ratio is 1. The OldScale check avoids dividing
                 // by zero.
                 lastCenter = lastCenter * AxisScaleDic[yAxis.Id].Scale / AxisScaleDic[yAxis.Id].OldScale;
+                AxisScaleDic[yAxis.Id].OldScale = AxisScaleDic[yAxis.Id].Scale;
 
             }
             // Five steps below the centre, then truncated to a multiple of the step. Here there is
