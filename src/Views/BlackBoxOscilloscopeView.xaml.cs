@@ -499,10 +499,10 @@ namespace MotionGO.Views
         {
             var viewportManager = sciChart.ViewportManager as ScrollingViewportManagerOne;
 
-            // Does nothing until tiled_Click has created the "YTiled" entry. After that the global
-            // mode is combined with the action, e.g. Tiled plus AtExtents gives Tiled_AtExtents.
-            // The axis must already have an entry at that point, or the indexer throws.
-            if (viewportManager.AxisScaleDic.ContainsKey("YTiled") == false)
+            // Does nothing until tiled_Click has created the "YTiled" entry, or for an axis without
+            // an entry. Otherwise the global mode is combined with the action, e.g. Tiled plus
+            // AtExtents gives Tiled_AtExtents.
+            if (viewportManager.AxisScaleDic.ContainsKey("YTiled") == false || viewportManager.AxisScaleDic.ContainsKey(axis.Id) == false)
                 return;
             switch (curretnStates)
             {
@@ -1924,10 +1924,24 @@ namespace MotionGO.Views
             if (openFileDialog.ShowDialog() == true)
             {
                 openPath = System.IO.Path.GetDirectoryName(openFileDialog.FileName);
-                string json = System.IO.File.ReadAllText(openFileDialog.FileName);
+                BlackBoxOscilloscopeViewModel loadedViewModel;
+                try
+                {
+                    string json = System.IO.File.ReadAllText(openFileDialog.FileName);
+                    loadedViewModel = JsonConvert.DeserializeObject<BlackBoxOscilloscopeViewModel>(json);
+                }
+                catch (Exception exp)
+                {
+                    MessageBox.Show(exp.Message);
+                    return;
+                }
+                if (loadedViewModel == null)
+                {
+                    return;
+                }
                 // Loading replaces the whole view model, including configuration. DataContext is
                 // reassigned so bindings follow the new object.
-                blackBoxOscilloscopeViewModel = JsonConvert.DeserializeObject<BlackBoxOscilloscopeViewModel>(json);
+                blackBoxOscilloscopeViewModel = loadedViewModel;
                 this.DataContext = blackBoxOscilloscopeViewModel;
                 // Channel1's count drives channels 1–4, which assumes Channel2–4 hold at least as
                 // many entries. Channels 5–8 use their own counts.
