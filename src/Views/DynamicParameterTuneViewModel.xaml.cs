@@ -95,13 +95,14 @@ namespace MotionGO.Views
 
         private void startTune_Click(object sender, RoutedEventArgs e)
         {
-            // Tag "0" marks a run in progress. Stopping only clears isTune; the background loop
-            // then exits, and its finally block restores F0-02 and resets the button.
+            // Tag "0" marks a run in progress. Stopping clears isTune and disables the button until
+            // the background loop exits; its finally block restores F0-02 and resets the button.
             if (startTune.Tag.ToString() == "0")
             {
                 isTune = false;
                 startTune.Content = ChangeLanguageUtil.GetLanguageName($"{prefix}startTune_StartCon", "开始整定");
                 startTune.Tag = "1";
+                startTune.IsEnabled = false;
                 return;
             }
 
@@ -267,6 +268,7 @@ namespace MotionGO.Views
                 {
                     button.Content = ChangeLanguageUtil.GetLanguageName($"{prefix}startTune_StartCon", "开始整定");
                     curMotorSelfLearnViewModel.Sign = 1;
+                    curMotorSelfLearnViewModel.IsEnable = true;
                 });
 
                 //把F0-02改回原来的值
@@ -448,6 +450,7 @@ namespace MotionGO.Views
                 {
                     startTune.Content = ChangeLanguageUtil.GetLanguageName($"{prefix}startTune_StartCon", "开始整定");
                     startTune.Tag = "1";
+                    startTune.IsEnabled = true;
                 });
 
                 //把F0-02改回原来的值
@@ -505,13 +508,14 @@ namespace MotionGO.Views
             // Tag is bound to the row's view model through {Binding}.
             MotorSelfLearnViewModel item = btn.Tag as MotorSelfLearnViewModel;
             curMotorSelfLearnViewModel = item;
-            // Sign 0 means this row's run is active, so the click only asks the polling loop to
-            // stop.
+            // Sign 0 means this row's run is active, so the click asks the polling loop to stop and
+            // disables the row until the loop has exited.
             if (item.Sign == 0)
             {
                 isTune = false;
                 btn.Content = ChangeLanguageUtil.GetLanguageName($"{prefix}startTune_StartCon", "开始整定");
                 item.Sign = 1;
+                item.IsEnable = false;
                 return;
             }
 
