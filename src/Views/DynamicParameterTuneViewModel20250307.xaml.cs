@@ -48,11 +48,12 @@ namespace MotionGO.Views
             if (startTune.Tag.ToString() == "0")
             {
                 // Tag "0" means tuning is running, because Tune sets it. Clearing isTune only ends
-                // the polling loop; Tune's finally block still restores F0-02 and resets the
-                // button.
+                // the polling loop; the button stays disabled until Tune's finally block resets it
+                // and restores F0-02.
                 isTune = false;
                 startTune.Content = ChangeLanguageUtil.GetLanguageName(prefix + "startTune_StartCon", "开始整定");
                 startTune.Tag = "1";
+                startTune.IsEnabled = false;
             }
             else
             {
@@ -213,6 +214,7 @@ namespace MotionGO.Views
                 {
                     startTune.Content = ChangeLanguageUtil.GetLanguageName(prefix + "startTune_StartCon", "开始整定");
                     startTune.Tag = "1";
+                    startTune.IsEnabled = true;
                 });
 
                 //恢复F0_02值
