@@ -48,8 +48,8 @@ namespace MotionGO.Views
            
             try
             {
-                // Convert.ToUInt16 below throws on a non-numeric or out-of-range Address. The
-                // catch shows the message, and the user list is then not assigned.
+                // Rows whose Address is non-numeric or out of range are skipped. Other errors are
+                // caught and shown, and the user list is then not assigned.
                 var dt = DbOperator.ExecuteCommand(string.Format("SELECT * FROM {0};", DB.TableNameDefinition.MonitorTempParameter));
                 List<UserParmSourceViewModel> userParmSourceViewModels = new List<UserParmSourceViewModel>();
                 DataRow dataRow = null;
@@ -59,7 +59,12 @@ namespace MotionGO.Views
                     var detailViewModel = new UserParmSourceViewModel();
                     detailViewModel.Number = dataRow["NUM"].ToString();
                     detailViewModel.Described = dataRow["Name"].ToString();
-                    detailViewModel.Address = Convert.ToUInt16(dataRow["Address"].ToString());
+                    UInt16 address;
+                    if (!UInt16.TryParse(dataRow["Address"].ToString(), out address))
+                    {
+                        continue;
+                    }
+                    detailViewModel.Address = address;
                     detailViewModel.Sign = dataRow["Sign"].ToString();
                     detailViewModel.ByteSize = dataRow["Width"].ToString();
                     userParmSourceViewModels.Add(detailViewModel);
