@@ -612,12 +612,12 @@ namespace MotionGO.Views
                 UserParmSourceViewModel viewModel = e.Row.Item as UserParmSourceViewModel;
 
                 UInt16 address = viewModel.Address;
-                // All four strings must hold integer text. int.Parse throws FormatException on
-                // empty or decimal text.
-                int originCurrentValue = int.Parse(viewModel.OriginCurrentValue);
-                int currentValue = int.Parse(viewModel.CurrentValue);
-                int minValue = int.Parse(viewModel.MinValue);
-                int maxValue = int.Parse(viewModel.MaxValue);
+                // All four strings must hold numeric text, integer or decimal. double.Parse throws
+                // FormatException on empty text.
+                double originCurrentValue = double.Parse(viewModel.OriginCurrentValue);
+                double currentValue = double.Parse(viewModel.CurrentValue);
+                double minValue = double.Parse(viewModel.MinValue);
+                double maxValue = double.Parse(viewModel.MaxValue);
 
                 // Leaving a cell with the value it had when editing began marks nothing.
                 if (currentValue == originCurrentValue)
@@ -896,7 +896,7 @@ namespace MotionGO.Views
                     return;
                 }
 
-                FileStream fileStream = new FileStream(fileName, FileMode.Open);
+                FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader streamReader = new StreamReader(fileStream);
                 // Line endings are normalised so CRLF, LF and CR files split the same way. Blank
                 // lines are dropped.
@@ -944,7 +944,7 @@ namespace MotionGO.Views
                     return;
                 }
 
-                FileStream fileStream = new FileStream(fileName, FileMode.Open);
+                FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader streamReader = new StreamReader(fileStream);
                 // Line endings are normalised so CRLF, LF and CR files split the same way. Blank
                 // lines are dropped.
@@ -1210,13 +1210,13 @@ namespace MotionGO.Views
         }
 
         /// <summary>
-        /// Single-row read from the context menu. CurrentEquipment must not be null here. Reserved
-        /// names and other sizes do nothing. Unlike the bulk reads, this writes CurrentValue
+        /// Single-row read from the context menu. Without a device that can be read, reserved names
+        /// and other sizes, it does nothing. Unlike the bulk reads, this writes CurrentValue
         /// directly.
         /// </summary>
         private void RefreshParam(UserParmSourceViewModel listViewSource)
         {
-            if (EquipmentManage.Instance.CurrentEquipment.CanReadParam())
+            if (CanReadParam())
             {
                 UInt16 registsCount = 1;
                 UInt16 address = listViewSource.Address;
@@ -1497,6 +1497,12 @@ namespace MotionGO.Views
                     float floatVal = float.Parse(item.WriteCurrent);
                     commInfo = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.WriteValue(absAddress, floatVal, 2);
 
+                }
+                else
+                {
+                    // Other sizes are not written. They still advance the progress.
+                    SetProgressBarValue(pai);
+                    continue;
                 }
 
                 if (commInfo.Status == Status.Success)
