@@ -607,11 +607,11 @@ namespace MotionGO.Views
             {
                 UserParmSourceViewModel lvsm = e.Row.Item as UserParmSourceViewModel;
                 var addr = lvsm.Address;
-                // All four values must be whole-number text, because int.Parse throws otherwise.
-                var originalValue = int.Parse(lvsm.OriginCurrentValue);
-                var currentValue = int.Parse(lvsm.CurrentValue);
-                var minVal = int.Parse(lvsm.MinValue);
-                var maxVal = int.Parse(lvsm.MaxValue);
+                // All four values must be numeric text, because double.Parse throws otherwise.
+                var originalValue = double.Parse(lvsm.OriginCurrentValue);
+                var currentValue = double.Parse(lvsm.CurrentValue);
+                var minVal = double.Parse(lvsm.MinValue);
+                var maxVal = double.Parse(lvsm.MaxValue);
                 // An edit that ends on the starting value marks nothing.
                 if (currentValue == originalValue)
                 {
@@ -868,7 +868,7 @@ namespace MotionGO.Views
                 {
                     return;
                 }
-                FileStream fs = new FileStream(fileName, FileMode.Open);
+                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader sr = new StreamReader(fs);
                 string text = sr.ReadToEnd();
                 text = text.Replace("\r\n", "\r").Replace("\n", "\r");
@@ -913,7 +913,7 @@ namespace MotionGO.Views
                 {
                     return;
                 }
-                FileStream fs = new FileStream(fileName, FileMode.Open);
+                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader sr = new StreamReader(fs);
                 string text = sr.ReadToEnd();
                 // CRLF, LF and CR all count as line breaks, and blank lines are dropped.
@@ -1235,7 +1235,7 @@ namespace MotionGO.Views
         {
             // Reserve rows and unknown byte sizes are not read. A failed read leaves the row as it
             // was, with no message.
-            if (EquipmentManage.Instance.CurrentEquipment.CanReadParam())
+            if (CanReadParam())
             {
                 ushort count = 1; //读取数据
                 ushort address = listViewSource.Address; //读取位置
@@ -1665,6 +1665,7 @@ namespace MotionGO.Views
                     ushort address = item.Address;
                     if (item.ByteSize == "16")
                     {
+                        quantityOfRefreshRegiste = 1;
                         if (item.Sign == "False")
                         {
                             CommunicationInfo<ushort> communicationResult = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<ushort>(address, quantityOfRefreshRegiste, 1);
@@ -1836,6 +1837,7 @@ namespace MotionGO.Views
                     ushort address = item.Address;
                     if (item.ByteSize == "16" && !IsReserveParam(item.Name))
                     {
+                        quantityOfRefreshRegiste = 1;
                         if (item.Sign == "False")
                         {
                             CommunicationInfo<ushort> communicationResult = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.ReadValue<ushort>(address, quantityOfRefreshRegiste, 1);
