@@ -130,13 +130,14 @@ namespace MotionGO.Windows
             }
             else
             {
+                isAutoClose = true;
                 this.Close();
             }
         }
         private void cancelButton_Click(object sender, RoutedEventArgs e)
         {
-            // Set by Close(true) or by reaching Maximum, so the call from Closing returns here and
-            // CanelHandle is not raised twice.
+            // Set by Close(true), by reaching Maximum or by the worker completing, so the call from
+            // Closing returns here and CanelHandle is not raised twice or for a finished run.
             if (isAutoClose) return;
             cancelCollectButton = "YES";//若点击终止发送PC关于UI卡数据缓存区的指令
             CanelHandle?.Invoke(this, null);
