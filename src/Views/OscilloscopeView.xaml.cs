@@ -250,7 +250,7 @@ namespace MotionGO.Views
             {
                 if (string.IsNullOrEmpty(fileName))
                     return;
-                FileStream fileStream = new FileStream(fileName, FileMode.Open);
+                FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader streamReader = new StreamReader(fileStream);
                 var content = streamReader.ReadToEnd();
                 streamReader.Close();
