@@ -134,7 +134,7 @@ namespace MotionGO.Views
                 userParmSourceViewModel.Sign = (ParamSignCmb.SelectedItem as ViewModel.CmbViewModel).ValueDesc;
                 userParmSourceViewModel.ByteSize = (ParamWidthCmb.SelectedItem as ViewModel.CmbViewModel).ValueDesc;
                 // NUM holds the address, so one matching row means this address is already taken.
-                DataTable dtAll = DB.DbOperator.ExecuteCommand(string.Format("SELECT * FROM {0} WHERE NUM = '{1}';", "MonitorTempParameter", userParmSourceViewModel.Address));
+                DataTable dtAll = DB.DbOperator.ExecuteCommand(string.Format("SELECT * FROM {0} WHERE NUM = '{1}';", DB.TableNameDefinition.MonitorTempParameter, userParmSourceViewModel.Address));
                 if (dtAll != null && dtAll.Rows.Count > 0)
                 {
                     Services.MessageTip.MessageBoxOkInfo(Untils.ChangeLanguageUtil.GetLanguageName(prefix + "Button_Click_Mes0_Tip", "当前参数地址已存在，请修改！"), Untils.ChangeLanguageUtil.GetLanguageName(prefix + "Button_Click_Mes0_Til", "临时数据添加"));

@@ -479,7 +479,7 @@ namespace MotionGO.Views
                 {
                     // OldScale keeps the previous scale before it is overwritten. A new axis entry
                     // starts with both equal.
-                    viewportManager.AxisScaleDic[line.YAxisId].OldScale = viewportManager.AxisScaleDic[line.YAxisId.ToString()].Scale;
+                    viewportManager.AxisScaleDic[line.YAxisId].OldScale = viewportManager.AxisScaleDic[line.YAxisId].Scale;
                     viewportManager.AxisScaleDic[line.YAxisId].Scale = value;
                 }
                 else

@@ -78,10 +78,10 @@ namespace MotionGO.Commands.TFD610
                     {
                         
                         case AxisScaleType.Tiled:
-                            scrollingViewportManager.AxisScaleDic[(oscilloscopeViewModelParam as OscilloscopeViewModelParam).Id].ZoomStates = AxisScaleType.Tiled_AtExtents;
+                            scrollingViewportManager.AxisScaleDic[oscilloscopeViewModelParam.Id].ZoomStates = AxisScaleType.Tiled_AtExtents;
                             break;
                         case AxisScaleType.UpDownMove:
-                            scrollingViewportManager.AxisScaleDic[(oscilloscopeViewModelParam as OscilloscopeViewModelParam).Id].ZoomStates = AxisScaleType.UpDownMove_AtExtents;
+                            scrollingViewportManager.AxisScaleDic[oscilloscopeViewModelParam.Id].ZoomStates = AxisScaleType.UpDownMove_AtExtents;
                             break;
                     }
                     break;
@@ -89,10 +89,10 @@ namespace MotionGO.Commands.TFD610
                     switch (scrollingViewportManager.AxisScaleDic["YTiled"].ZoomStates)
                     {
                         case AxisScaleType.Tiled:
-                            scrollingViewportManager.AxisScaleDic[(oscilloscopeViewModelParam as OscilloscopeViewModelParam).Id].ZoomStates = AxisScaleType.Tiled_UserZooming;
+                            scrollingViewportManager.AxisScaleDic[oscilloscopeViewModelParam.Id].ZoomStates = AxisScaleType.Tiled_UserZooming;
                             break;
                         case AxisScaleType.UpDownMove:
-                            scrollingViewportManager.AxisScaleDic[(oscilloscopeViewModelParam as OscilloscopeViewModelParam).Id].ZoomStates = AxisScaleType.UpDownMove_UserZooming;
+                            scrollingViewportManager.AxisScaleDic[oscilloscopeViewModelParam.Id].ZoomStates = AxisScaleType.UpDownMove_UserZooming;
                             break;
                     }
                     break;
