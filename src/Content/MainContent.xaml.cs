@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Windows;
@@ -22,6 +23,7 @@ using MotionGO.Untils;
 using MotionGO.ViewModel;
 using MotionGO.Windows;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 using ModuleType = AuthorityManagement.Enums.ModuleType;
 
 namespace MotionGO.Content
@@ -354,6 +356,7 @@ namespace MotionGO.Content
             settings.PreserveReferencesHandling = PreserveReferencesHandling.Objects;
             settings.ReferenceLoopHandling = ReferenceLoopHandling.Serialize;
             settings.TypeNameHandling = TypeNameHandling.All;
+            settings.SerializationBinder = new ProjectSerializationBinder();
             Dictionary<string, object> config;
             try
             {
@@ -445,6 +448,34 @@ namespace MotionGO.Content
             {
                 OpenProject(ExistProjectLb.SelectedItem.ToString());
             }
+        }
+    }
+
+    /// <summary>
+    /// Resolves the type names that a project file carries only to this program's own types and
+    /// the collections that hold them, so an opened file cannot create any other type.
+    /// </summary>
+    internal class ProjectSerializationBinder : DefaultSerializationBinder
+    {
+        private static readonly Type[] collections = { typeof(List<>), typeof(Dictionary<,>), typeof(ObservableCollection<>) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = base.BindToType(assemblyName, typeName);
+            if (!IsProjectType(type))
+            {
+                throw new JsonSerializationException(typeName);
+            }
+            return type;
+        }
+
+        private static bool IsProjectType(Type type)
+        {
+            if (type.IsGenericType)
+            {
+                return collections.Contains(type.GetGenericTypeDefinition()) && type.GetGenericArguments().All(IsProjectType);
+            }
+            return type.Assembly == typeof(ProjectSerializationBinder).Assembly || type.IsPrimitive || type == typeof(string) || type == typeof(object);
         }
     }
 }
