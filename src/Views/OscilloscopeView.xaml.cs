@@ -561,7 +561,7 @@ namespace MotionGO.Views
                     item.OscilloscopeViewModelParam.XvaluesList.Clear();
                     if (!string.IsNullOrEmpty(item.Name) && item.IsSample)
                     {
-                        lastSampleErrTimeDic.Add(item.Name, DateTime.MinValue);
+                        lastSampleErrTimeDic[item.Name] = DateTime.MinValue;
                     }
                 }
                 SetSampleStartEnable(false);
