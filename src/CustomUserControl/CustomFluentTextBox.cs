@@ -166,6 +166,11 @@ namespace MotionGO.CustomUserControl
 
                 //软件中保留小数乘以100
                 vaual = Math.Round(vaual * 100, 6);
+                // A value that the signed 16-bit register cannot hold is not written either.
+                if (vaual >= Int16.MaxValue + 1 || vaual <= Int16.MinValue - 1)
+                {
+                    return;
+                }
                 // The cast drops the fraction toward zero: "12.345" becomes 1234.5 and 1234 is
                 // sent.
                 Int16 result2 = (Int16)vaual;
