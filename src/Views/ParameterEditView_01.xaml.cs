@@ -1519,8 +1519,8 @@ namespace MotionGO.Views
                 //32位写入
                 else if (param.ByteSize == "32")
                 {
-                    float value = int.Parse(param.WriteCurrent);
-                    communicationResult = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.WriteValue(writeAddr, value, 2);
+                    int value = int.Parse(param.WriteCurrent);
+                    communicationResult = EquipmentManage.Instance.CurrentEquipment.ParameterCommunManager.WriteValue(writeAddr, value, 2, 2);
                 }
                 //浮点数
                 else if (param.ByteSize == "f32")
