@@ -332,12 +332,11 @@ namespace MotionGO.Communications
         /// <returns></returns>
         public bool ReConnect(byte slaveAddress)
         {
-            // Returns true whenever a port object exists, whatever Connect reports.
+            // The port is closed, opened again and probed; the probe's result is returned.
             if (CommunCationPort != null)
             {
                 CommunCationPort.Close();
-                Connect(slaveAddress);
-                return true;
+                return ReConnect() && Connect(slaveAddress);
             }
             return false;
         }
@@ -1681,8 +1680,8 @@ namespace MotionGO.Communications
             ToSendMsgs.Add((byte)(iAddress % 256));
             //将线圈地址的线圈强制为ON
             ToSendMsgs.Add(0xFF);
-            // The value field here is the single byte appended above, so request and expected
-            // reply are both 7 bytes.
+            ToSendMsgs.Add(0x00);
+            // The value field is FF 00, so request and expected reply are both 8 bytes.
             byte[] TmpIn = CRC16.CRCCalc(ToSendMsgs.ToArray());
             ToSendMsgs.AddRange(TmpIn);
             int iResLength = ToSendMsgs.Count;
@@ -1725,6 +1724,7 @@ namespace MotionGO.Communications
             ToSendMsgs.Add((byte)(iAddress / 256));
             ToSendMsgs.Add((byte)(iAddress % 256));
             //将线圈地址的线圈强制为OFF
+            ToSendMsgs.Add(0x00);
             ToSendMsgs.Add(0x00);
             byte[] TmpIn = CRC16.CRCCalc(ToSendMsgs.ToArray());
             ToSendMsgs.AddRange(TmpIn);

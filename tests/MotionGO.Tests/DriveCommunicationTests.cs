@@ -70,6 +70,8 @@ namespace MotionGO.Tests
             Equipment equipment = SerialEquipment();
             Assert.True(equipment.Reconnect());
             Assert.True(equipment.CanReadParam());
+            Assert.True(((ModbusRtu)equipment.ModbusRtu).ReConnect(1));
+            Assert.True(equipment.CanReadParam());
         }
 
         [Fact]
